@@ -3418,9 +3418,9 @@ namespace Privano.Neo
                 {
                     result = FileCheckedResults.PathIsNotAbsolute;
                 }
-                // The '/'-separated ProhibitedFileNames list is matched case-insensitively as a
+                // The ';'-separated ProhibitedFileNames list is matched case-insensitively as a
                 // substring anywhere in the full path, folder names included.
-                foreach (string prohibitedName in Resources.Statements.ProhibitedFileNames.Split('/'))
+                foreach (string prohibitedName in Resources.Statements.ProhibitedFileNames.Split(';'))
                 {
                     if (path.ToUpper().Contains(prohibitedName.ToUpper()))
                     {

@@ -580,7 +580,7 @@ namespace Privano.Neo
 		public static void AddComProtocol(ResultComProtocol comProtocol)
 		{
 			_ComProtocolIndex = _ComProtocol.Count;
-			comProtocol.ExecutionNumber = _Com[_ComFaultIndex].ExecutionNumber;
+			comProtocol.ExecutionNumber = _Com[_ComProtocolIndex].ExecutionNumber;
 			_ComProtocol.Add(comProtocol);
 		}
 		/// <summary>
