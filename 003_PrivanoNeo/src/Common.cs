@@ -509,7 +509,11 @@ namespace Privano.Neo
             /// <summary>
             /// 未定義
             /// </summary>
-            Undefine
+            Undefine,
+            IMAP,
+            POP3,
+            Reception,
+            Send
         }
 
         /// <summary>
@@ -574,7 +578,8 @@ namespace Privano.Neo
             NoJaMinuteTimeFormat = 4,
             TimeFormat = 5,
             NoJaTimeFormat = 6,
-            SmallTimeFormat = 7
+            SmallTimeFormat = 7,
+            Daily = 8
         }
 
         /// <summary>

@@ -55,6 +55,16 @@ namespace Privano.Neo
         public DateTime OperationDatetime { get; set; }
 
         /// <summary>
+        /// 関連ID(スケジュール実行のログを結び付ける)
+        /// </summary>
+        public string RelationID { get; set; }
+
+        /// <summary>
+        /// スケジュール日時
+        /// </summary>
+        public string ScheduleDateTime { get; set; }
+
+        /// <summary>
         /// 操作ログフォルダ(稼動ディレクトリからの相対パス)
         /// </summary>
         public string OutputOperationLogFolder
@@ -75,6 +85,29 @@ namespace Privano.Neo
             OperationID = string.Empty;
             OperationStatus = OperationStatusType.Information;
             OperationDatetime = DateTime.MinValue;
+            RelationID = string.Empty;
+            ScheduleDateTime = string.Empty;
+        }
+
+        /// <summary>
+        /// メッセージIDの固定メッセージと可変メッセージを区切り文字でつないで返す
+        /// </summary>
+        public static string GetMessage(string messageID, string separator, params string[] variables)
+        {
+            Common common = Common.GetInstance();
+            lock (common)
+            {
+                string saved = common.MessageID;
+                common.MessageID = messageID;
+                string message = common.GetFixedMessage();
+                string variable = common.GetVariableMessage(variables ?? new string[0]);
+                if (!string.IsNullOrEmpty(variable))
+                {
+                    message += separator + variable;
+                }
+                common.MessageID = saved;
+                return message;
+            }
         }
 
         /// <summary>
@@ -85,29 +118,23 @@ namespace Privano.Neo
             Common common = Common.GetInstance();
             DateTime logDateTime = OperationDatetime == DateTime.MinValue ? DateTime.Now : OperationDatetime;
             OperationDatetime = DateTime.MinValue;
-            string message;
+            // 改行はログペインが空白に置き換える "\r\n" の文字列で残す
+            string message = GetMessage(OperationID, @"\r\n", variables);
             string guidance;
             lock (common)
             {
                 string messageID = common.MessageID;
                 common.MessageID = OperationID;
-                message = common.GetFixedMessage();
-                string variable = common.GetVariableMessage(variables ?? new string[0]);
-                if (!string.IsNullOrEmpty(variable))
-                {
-                    // 改行はログペインが空白に置き換える "\r\n" の文字列で残す
-                    message += @"\r\n" + variable;
-                }
                 guidance = common.GetGuidance();
                 common.MessageID = messageID;
             }
             XElement log = new XElement("Log",
-                new XElement(Common.ElementScheduleDateTime, string.Empty),
+                new XElement(Common.ElementScheduleDateTime, ScheduleDateTime),
                 new XElement(Common.ElementLogDateTime, logDateTime.ToString(LogDateTimeFormat)),
                 new XElement(Common.ElementStatus, OperationStatus.ToString()),
                 new XElement(Common.ElementLogID, OperationID),
                 new XElement(Common.ElementMessage, message),
-                new XElement(Common.ElementRelationID, string.Empty),
+                new XElement(Common.ElementRelationID, RelationID),
                 new XElement(Common.ElementGuidance, guidance));
             string folder = Path.Combine(Common.GetNeoRoot(), OutputOperationLogFolder);
             string file = Path.Combine(folder, logDateTime.ToString("yyyyMMdd") + ".xml");

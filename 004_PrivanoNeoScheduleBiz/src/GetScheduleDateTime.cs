@@ -11,7 +11,6 @@ namespace Privano.Neo.Schedule.Biz
 
 	// 名前空間
 	using Privano.Neo.Schedule.Biz;
-	using Resources = Privano.Neo.Schedule.Biz.Resources;
    
 	//############################################
 	/// <summary>

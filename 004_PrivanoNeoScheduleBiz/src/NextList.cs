@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Privano.Neo.Base.BusinessLogics;
 using Privano.Neo.Schedule.Da;
-using Privano.Neo.Schedule.Exceptions;
 using Privano.Neo.Schedule.Biz.Resources;
 using Privano.Neo.Schedule.Biz.Entities;
 

@@ -1,14 +1,12 @@
 using System;
 using Privano.Neo.Afp.DataAccess;
 using AfpDataAccess = Privano.Neo.Afp.DataAccess;
-using Privano.Neo.Common;
-using Privano.Neo.Common.Log;
 using System.IO;
 using System.Data;
 using System.Collections;
 using System.Diagnostics;
 using System.Text;
-using SchedulePackager = Privano.Neo.Schedule.Biz.Schedule;
+using SchedulePackager = Privano.Neo.Schedule.Biz;
 
 namespace Privano.Neo.Schedule.Biz
 {
@@ -527,7 +525,7 @@ namespace Privano.Neo.Schedule.Biz
                 switch (afType)
                 {
                     //受信
-                    case ApplicationFlowTypes.Receive:
+                    case ApplicationFlowTypes.WithReceivingTransmission:
                         //スケジュール設定リストより設定情報を取得
                         if (!GetSettingList(dsSettingList, protocol, user, file, flow, schedule))
                         {
@@ -550,10 +548,10 @@ namespace Privano.Neo.Schedule.Biz
                         }
                         break;
                     //送信
-                    case ApplicationFlowTypes.Send:
+                    case ApplicationFlowTypes.WithSendingTransmission:
                         break;
                     //中継
-                    case ApplicationFlowTypes.Relay:
+                    case ApplicationFlowTypes.WithoutTransmission:
                         break;
                 }
 

@@ -14,7 +14,6 @@ using Privano.Neo.Base.BusinessLogics;
 using Privano.Neo.Base.BusinessLogics.Entities;
 using Privano.Neo.Schedule.Biz.Entities;
 using Privano.Neo.Afp.DataAccess;
-using Privano.Neo.Common.Collection;
 using Privano.Neo.Schedule.Biz.Resources;
 
 namespace Privano.Neo.Schedule.Biz
@@ -257,7 +256,7 @@ namespace Privano.Neo.Schedule.Biz
                 DataSet ds = (DataSet)entity.GetSource();
                 DataRow row = ds.Tables[0].Rows[0];
 
-                string protocol = row[1].ToString();
+                string protocol = row[0].ToString();
                 string user = row[2].ToString();
                 string file = row[3].ToString();
                 string schedule = row[4].ToString();
@@ -406,13 +405,13 @@ namespace Privano.Neo.Schedule.Biz
             {
                 // The entry-check flag is cleared before the error is logged, so putError records
                 // it as a non-entry error.
-                BusinessLogic.isEntryCheck = false;
+                BusinessLogics.IsEntryCheck = false;
                 string targetDataName2 = MessageCode.MSG_10204055;
                 string errMsg = getErrorMessages(targetDataName2, new string[] { string.Empty });
                 this.errorList.Add(new ErrorInfo(string.Empty, errMsg, targetDataName2,
                                            string.Empty, string.Empty, new string[] { targetDataName }));
 
-                BusinessLogic.putError(targetDataName2, new string[] { string.Empty });
+                BusinessLogics.PutError(targetDataName2, new string[] { string.Empty });
                 result = false;
             }
 

@@ -8,9 +8,6 @@ using System.Text;
 using System.Threading;
 using System.Security.Principal;
 
-using Privano.Neo.BaseBiz;
-using Privano.Neo.Schedule.Biz.ScheduleProtocol;
-using Privano.NeoBaseDa;
 using Privano.Neo.Schedule.Da;
 using Privano.Neo.Schedule.Biz;
 using Privano.Neo.Schedule.Biz.Resources;
@@ -543,7 +540,7 @@ namespace Privano.Neo.Schedule.Biz
                 {
                     // A period end of MaxDate means the period is open-ended, so the message shows
                     // the "undecided" text instead of a date.
-                    if (periodend == DateTime.Parse(Privano.Neo.Schedule.Biz.Resources.Statements.MaxDate))
+                    if (periodend == DateTime.Parse("9000/12/31 00:00:00"))
                     {
                         periodstr = periodbegin.ToString(Common.FormatDateTime(
                                 Common.StatementsType.Daily, periodbegin)) + " ～ " + Privano.Neo.Schedule.Biz.Resources.Statements.Undecided;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Privano.Neo.Base.DataAccesses;
-using Privano.Neo.Base.Logging;
 using Privano.Neo.Base.BusinessLogics.Entities;
 
 

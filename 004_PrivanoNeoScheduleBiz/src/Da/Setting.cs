@@ -1,0 +1,67 @@
+using System;
+using System.Data;
+using System.IO;
+using Privano.Neo.Base.DataAccesses;
+
+namespace Privano.Neo.Schedule.Da
+{
+    /// <summary>
+    /// スケジュール設定ファイル Settings\Schedule\Setting.xml(ルート要素 ScheduleList、行は Setting)
+    /// </summary>
+    public class Setting
+    {
+        /// <summary>
+        /// 既定の日時(前回スケジュール日時が無いことを示す)
+        /// </summary>
+        public static readonly DateTime DefaultDateTime = new DateTime(1900, 1, 1);
+
+        public string Location
+        {
+            get { return Path.Combine(Utility.ScheduleFolder, Utility.FILENAME_SCHEDULE_SETTING); }
+        }
+
+        /// <summary>
+        /// 空の設定一覧。列の並びは SchedulerSettingMaster2.Columns の位置
+        /// </summary>
+        public DataSet CreateSetting()
+        {
+            DataSet dataSet = new DataSet("ScheduleList");
+            DataTable table = dataSet.Tables.Add("Setting");
+            foreach (SchedulerSettingMaster2.Columns column in Enum.GetValues(typeof(SchedulerSettingMaster2.Columns)))
+            {
+                switch (column)
+                {
+                    case SchedulerSettingMaster2.Columns.PeriodBegin:
+                    case SchedulerSettingMaster2.Columns.PeriodEnd:
+                    case SchedulerSettingMaster2.Columns.ExecutedDateTime:
+                    case SchedulerSettingMaster2.Columns.LastExecutionTime:
+                        table.Columns.Add(column.ToString(), typeof(DateTime)).DateTimeMode = DataSetDateTime.Unspecified;
+                        break;
+                    case SchedulerSettingMaster2.Columns.PrevScheduleDateTime:
+                        DataColumn prev = table.Columns.Add(column.ToString(), typeof(DateTime));
+                        prev.DateTimeMode = DataSetDateTime.Unspecified;
+                        prev.DefaultValue = DefaultDateTime;
+                        break;
+                    default:
+                        table.Columns.Add(column.ToString(), typeof(string)).DefaultValue = string.Empty;
+                        break;
+                }
+            }
+            return dataSet;
+        }
+
+        public ErrorList Read(DataSet dataSet)
+        {
+            ErrorList errors = new ErrorList();
+            dataSet.ReadXml(Location, XmlReadMode.IgnoreSchema);
+            dataSet.AcceptChanges();
+            return errors;
+        }
+
+        public void Write(DataSet dataSet)
+        {
+            Directory.CreateDirectory(Utility.ScheduleFolder);
+            dataSet.WriteXml(Location);
+        }
+    }
+}
