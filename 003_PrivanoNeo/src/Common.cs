@@ -513,7 +513,8 @@ namespace Privano.Neo
             IMAP,
             POP3,
             Reception,
-            Send
+            Send,
+            Share
         }
 
         /// <summary>

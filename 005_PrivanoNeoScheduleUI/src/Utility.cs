@@ -50,7 +50,7 @@ namespace Privano.Neo.Schedule.UI
             Watch oWatch = new Watch();
             // The monthly list type selects the monthly rules in CheckChangeScheduleDateTime and
             // the dialog mode.
-            Watch.ListType enmListType = Watch.ListType.Monthly;
+            Watch.ListType enmListType = Watch.ListType.ScheduleList;
 
             // 該当するステータスチェック
             if (oWatch.CheckChangeStatus(protocol, flow, user, file, schedule, scheduleDateTime, prevScheduleDateTime, prevDateTime, listdisplaytime))
@@ -91,7 +91,7 @@ namespace Privano.Neo.Schedule.UI
         {
             Watch oWatch = new Watch();
             // リストタイプ(0：通常リスト) 
-            Watch.ListType enmListType = Watch.ListType.Normal;
+            Watch.ListType enmListType = Watch.ListType.NextList;
 
             // 画面表示処理
             DataSet dstList = oWatch.InitialSetting();
@@ -163,7 +163,7 @@ namespace Privano.Neo.Schedule.UI
             // status is "Cancel" or a previous run date exists (not DateTime.MinValue).
             if (oFixedList.Tables[0].Rows.Count < 1)
             {
-                if (listtype.Equals(Watch.ListType.Monthly))
+                if (listtype.Equals(Watch.ListType.ScheduleList))
                 {
                     //前回実行日がなく次回実行がキャンセルされているか、次回も前回も過去日付は変更できない。
                     if (status.Equals("Cancel") || prevDateTime != DateTime.MinValue)

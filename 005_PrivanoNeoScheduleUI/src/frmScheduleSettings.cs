@@ -159,13 +159,13 @@ namespace Privano.Neo.Schedule.UI
         {
             try
             {
-                if (flowType == Common.FlowType.Receive)
+                if (flowType == Common.FlowType.ReceiveFileOfFlow)
                 {
                     rdoErrorSettingsStart.Enabled = true;
                     rdoErrorSettingsStart.Checked = true;
                     rdoErrorSettingsForce.Enabled = false;
                 }
-                else if (flowType == Common.FlowType.Send)
+                else if (flowType == Common.FlowType.SendFileOfFlow)
                 {
                     rdoErrorSettingsStart.Enabled = true;
                     rdoErrorSettingsForce.Enabled = true;
@@ -207,7 +207,7 @@ namespace Privano.Neo.Schedule.UI
 
                 // Values pass through QualifyWhereCondition before being placed inside the quoted
                 // DataTable.Select filter.
-                f_commands = f_dt.Select(Utility.QualifyWhereCondition(f_strWhere, new string[] { _Protocol, _Flow, _User, _File, _Schedule, "false" }));
+                f_commands = f_dt.Select(Neo.Utility.QualifyWhereCondition(f_strWhere, new string[] { _Protocol, _Flow, _User, _File, _Schedule, "false" }));
             }
             return f_commands;
         }

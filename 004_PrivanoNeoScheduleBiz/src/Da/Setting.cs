@@ -15,13 +15,19 @@ namespace Privano.Neo.Schedule.Da
         /// </summary>
         public static readonly DateTime DefaultDateTime = new DateTime(1900, 1, 1);
 
+        /// <summary>
+        /// 終了日を指定しない期間の終了日
+        /// </summary>
+        public static readonly DateTime NoEndDateTime = new DateTime(9000, 12, 31);
+
         public string Location
         {
             get { return Path.Combine(Utility.ScheduleFolder, Utility.FILENAME_SCHEDULE_SETTING); }
         }
 
         /// <summary>
-        /// 空の設定一覧。列の並びは SchedulerSettingMaster2.Columns の位置
+        /// 空の設定一覧。列の並びは SchedulerSettingMaster2.Columns の位置。新規の既定値は、前回スケジュール
+        /// 日時が既定日、終了日が無し(9000/12/31)、受信対象がすべて(All)、エラー時は開始時刻の間のみ再送信(start)
         /// </summary>
         public DataSet CreateSetting()
         {
@@ -31,8 +37,12 @@ namespace Privano.Neo.Schedule.Da
             {
                 switch (column)
                 {
-                    case SchedulerSettingMaster2.Columns.PeriodBegin:
                     case SchedulerSettingMaster2.Columns.PeriodEnd:
+                        DataColumn end = table.Columns.Add(column.ToString(), typeof(DateTime));
+                        end.DateTimeMode = DataSetDateTime.Unspecified;
+                        end.DefaultValue = NoEndDateTime;
+                        break;
+                    case SchedulerSettingMaster2.Columns.PeriodBegin:
                     case SchedulerSettingMaster2.Columns.ExecutedDateTime:
                     case SchedulerSettingMaster2.Columns.LastExecutionTime:
                         table.Columns.Add(column.ToString(), typeof(DateTime)).DateTimeMode = DataSetDateTime.Unspecified;
@@ -41,6 +51,12 @@ namespace Privano.Neo.Schedule.Da
                         DataColumn prev = table.Columns.Add(column.ToString(), typeof(DateTime));
                         prev.DateTimeMode = DataSetDateTime.Unspecified;
                         prev.DefaultValue = DefaultDateTime;
+                        break;
+                    case SchedulerSettingMaster2.Columns.ReceiveServer:
+                        table.Columns.Add(column.ToString(), typeof(string)).DefaultValue = "All";
+                        break;
+                    case SchedulerSettingMaster2.Columns.ErrorSettings:
+                        table.Columns.Add(column.ToString(), typeof(string)).DefaultValue = "start";
                         break;
                     default:
                         table.Columns.Add(column.ToString(), typeof(string)).DefaultValue = string.Empty;

@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Privano.Neo.Tests
+{
+    /// <summary>
+    /// Drives windows in the tests: answers the dialogs that the code opens and reads private controls.
+    /// </summary>
+    internal static class Ui
+    {
+        /// <summary>
+        /// Runs the action; meanwhile each open form that the handler returns true for is handed to it
+        /// once, and every message box is closed. Gives the texts of the message boxes.
+        /// </summary>
+        internal static List<string> Answering(Action action, Func<Form, bool> handler = null)
+        {
+            List<string> texts = new List<string>();
+            HashSet<Form> handled = new HashSet<Form>();
+            Timer timer = new Timer() { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        texts.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                        form.Close();
+                    }
+                    else if (handler != null && form.Visible && !handled.Contains(form) && handler(form))
+                    {
+                        handled.Add(form);
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        /// <summary>
+        /// A private field of the form, such as a control.
+        /// </summary>
+        internal static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>
+        /// Shows the form without blocking and lets its Load run.
+        /// </summary>
+        internal static T Shown<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+    }
+}
