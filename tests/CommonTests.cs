@@ -128,7 +128,8 @@ namespace Privano.Neo.Tests
             string link = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Startup), Common.GetNeoName() + ".lnk");
             try
             {
-                File.WriteAllText(tray, string.Empty);
+                // The tray program is built beside Privano.Neo.dll.
+                Assert.True(File.Exists(tray));
                 common.GetSetting();
                 common.SetSetting(new Dictionary<string, string> { { "IsStartUpScheduler", "True" } });
                 Assert.True(common.SetStartup());
@@ -140,7 +141,6 @@ namespace Privano.Neo.Tests
             }
             finally
             {
-                File.Delete(tray);
                 File.WriteAllText(settingsFile, saved);
                 common.SetSetting(new Dictionary<string, string> { { "IsStartUpScheduler", "False" } });
                 common.GetSystemSettingsDocument();

@@ -36,12 +36,11 @@ namespace Privano.Neo.Schedule.Da
         }
 
         /// <summary>
-        /// 読み込む。ファイルが無いか空(スケジューラ停止中)なら空のまま
+        /// 読み込む。ファイルが無いか中身が無い(スケジューラ停止中)なら空のまま
         /// </summary>
         public void Read(DataSet dataSet)
         {
-            FileInfo file = new FileInfo(Location);
-            if (file.Exists && file.Length > 0)
+            if (File.Exists(Location) && File.ReadAllText(Location).Trim().Length > 0)
             {
                 using (FileStream stream = new FileStream(Location, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
