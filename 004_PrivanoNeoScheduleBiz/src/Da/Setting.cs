@@ -37,32 +37,22 @@ namespace Privano.Neo.Schedule.Da
             {
                 switch (column)
                 {
-                    case SchedulerSettingMaster2.Columns.PeriodEnd:
-                        DataColumn end = table.Columns.Add(column.ToString(), typeof(DateTime));
-                        end.DateTimeMode = DataSetDateTime.Unspecified;
-                        end.DefaultValue = NoEndDateTime;
-                        break;
                     case SchedulerSettingMaster2.Columns.PeriodBegin:
+                    case SchedulerSettingMaster2.Columns.PeriodEnd:
+                    case SchedulerSettingMaster2.Columns.PrevScheduleDateTime:
                     case SchedulerSettingMaster2.Columns.ExecutedDateTime:
                     case SchedulerSettingMaster2.Columns.LastExecutionTime:
                         table.Columns.Add(column.ToString(), typeof(DateTime)).DateTimeMode = DataSetDateTime.Unspecified;
-                        break;
-                    case SchedulerSettingMaster2.Columns.PrevScheduleDateTime:
-                        DataColumn prev = table.Columns.Add(column.ToString(), typeof(DateTime));
-                        prev.DateTimeMode = DataSetDateTime.Unspecified;
-                        prev.DefaultValue = DefaultDateTime;
-                        break;
-                    case SchedulerSettingMaster2.Columns.ReceiveServer:
-                        table.Columns.Add(column.ToString(), typeof(string)).DefaultValue = "All";
-                        break;
-                    case SchedulerSettingMaster2.Columns.ErrorSettings:
-                        table.Columns.Add(column.ToString(), typeof(string)).DefaultValue = "start";
                         break;
                     default:
                         table.Columns.Add(column.ToString(), typeof(string)).DefaultValue = string.Empty;
                         break;
                 }
             }
+            table.Columns[(int)SchedulerSettingMaster2.Columns.PrevScheduleDateTime].DefaultValue = DefaultDateTime;
+            table.Columns[(int)SchedulerSettingMaster2.Columns.PeriodEnd].DefaultValue = NoEndDateTime;
+            table.Columns[(int)SchedulerSettingMaster2.Columns.ReceiveServer].DefaultValue = "All";
+            table.Columns[(int)SchedulerSettingMaster2.Columns.ErrorSettings].DefaultValue = "start";
             return dataSet;
         }
 
