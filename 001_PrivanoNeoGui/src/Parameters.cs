@@ -194,7 +194,7 @@ namespace Privano.Neo.Gui
                 }
 
                 //set value
-                if (optionKey.ToLower().Equals(OptionType.Mode.ToString().ToLower()))
+                if (optionKey.ToLower().Equals(Options.Mode.ToString().ToLower()))
                 {
                     if (optionValue.ToLower().Equals(ModeValues.jxc.ToString().ToLower()))
                     {
@@ -212,7 +212,7 @@ namespace Privano.Neo.Gui
                         throw new CommandException(errCode, Common.GuiExitCodes.Syntax, errMsg);
                     }
                 }
-                else if (optionKey.ToLower().Equals(OptionType.SendOrReceive.ToString().ToLower()))
+                else if (optionKey.ToLower().Equals(Options.SendOrReceive.ToString().ToLower()))
                 {
                     if (optionValue.ToLower().Equals(TransmitType.Send.ToString().ToLower()))
                     {
@@ -234,7 +234,7 @@ namespace Privano.Neo.Gui
                         throw new CommandException(errCode, Common.GuiExitCodes.Syntax, errMsg);
                     }
                 }
-                else if (optionKey.ToLower().Equals(OptionType.EditMode.ToString().ToLower()))
+                else if (optionKey.ToLower().Equals(Options.EditMode.ToString().ToLower()))
                 {
                     if (optionValue.ToLower().Equals(EditModeType.New.ToString().ToLower()))
                     {
@@ -257,7 +257,7 @@ namespace Privano.Neo.Gui
 
                     }
                 }
-                else if (optionKey.ToLower().Equals(OptionType.User.ToString().ToLower()))
+                else if (optionKey.ToLower().Equals(Options.User.ToString().ToLower()))
                 {
                     // Null or empty covers "-user" given as the last argument with no value after
                     // it.
@@ -271,7 +271,7 @@ namespace Privano.Neo.Gui
 
                     User = optionValue;
                 }
-                else if (optionKey.ToLower().Equals(OptionType.File.ToString().ToLower()))
+                else if (optionKey.ToLower().Equals(Options.File.ToString().ToLower()))
                 {
                     // Same rule as User: "-file" with no value is rejected here rather than later.
                     if (string.IsNullOrEmpty(optionValue))
@@ -608,7 +608,7 @@ namespace Privano.Neo.Gui
             {
                 Logging log = new Logging();
                 log.OperationID = messageID;
-                log.OperationStatus = Logging.OperationStatusType.Failure;
+                log.OperationStatus = Logging.OperationStatusType.Error;
                 log.OperationAppend(variables);
             }
             catch (Exception ex)

@@ -12,8 +12,6 @@ namespace Privano.Neo.Gui
 	using Privano.Neo.Gui;
 	using Privano.Neo.Gui.Resources;
 	using Privano.Neo.Base.BusinessLogics.Entities;
-	using Privano.Neo.Base.UserInterfaces;
-	using Privano.Neo.Base.BusinessLogics;
 	using Privano.Neo.Zgn.Biz;
 	using Privano.Neo.Zgn.UI;
 	static class Program
@@ -275,7 +273,7 @@ namespace Privano.Neo.Gui
 				if (args.Length > 0)
 				{
 					putError(common.MessageID, new string[] { NeoName });
-					System.Environment.ExitCode = (int)Common.GuiExitCodes.Launched;
+					System.Environment.ExitCode = (int)Common.GuiExitCodes.PrevInstance;
 				}
 			}
 			else  //多重起動OK
@@ -353,7 +351,7 @@ namespace Privano.Neo.Gui
 							putError(common.MessageID, new string[] { Common.GetProtocolName(_Mode), _User, _SendOrReceive, _File, e.Message });
 						}
 
-						_ExitCode = (int)Common.GuiExitCodes.Error;
+						_ExitCode = (int)Common.GuiExitCodes.ExceptionError;
 						consoleWrite(string.Concat(_FixedMessage, _VariableMessage), _Guidance, _ExitCode);
 						System.Environment.Exit(_ExitCode);
 					}
@@ -425,7 +423,7 @@ namespace Privano.Neo.Gui
 			// 共通
 			_EditMode = string.Empty;
 			// If nothing sets a result, the process reports Error.
-			_ExitCode = (int)Common.GuiExitCodes.Error;
+			_ExitCode = (int)Common.GuiExitCodes.ExceptionError;
 			_FixedMessage = string.Empty;
 			_VariableMessage = string.Empty;
 			_Guidance = string.Empty;
@@ -482,10 +480,10 @@ namespace Privano.Neo.Gui
 			Form form = null;
 			// Mode is compared case-insensitively with the enum name, and direction the same way
 			// in lower case.
-			if (_Mode.ToUpper().Equals(Common.Protocol.XFB.ToString()))
+			if (_Mode.ToUpper().Equals(Common.Protocol.JXC.ToString()))
 			{
 				// ファイル送受の送信
-				if (_SendOrReceive.ToLower().Equals(Common.SendOrReceive.send.ToString().ToLower()))
+				if (_SendOrReceive.ToLower().Equals(Common.SendOrReceive.Send.ToString().ToLower()))
 				{
 					form = new frmFileSend();
 					((frmFileSend)form).User = _User;
@@ -493,7 +491,7 @@ namespace Privano.Neo.Gui
 					((frmFileSend)form).Mode = _EditMode;
 				}
 					// ファイル送受の受信
-				else if (_SendOrReceive.ToLower().Equals(Common.SendOrReceive.receive.ToString().ToLower()))
+				else if (_SendOrReceive.ToLower().Equals(Common.SendOrReceive.Receive.ToString().ToLower()))
 				{
 					form = new frmFileReceive();
 					((frmFileReceive)form).User = _User;
@@ -501,7 +499,7 @@ namespace Privano.Neo.Gui
 					((frmFileReceive)form).Mode = _EditMode;
 				}
 					// 送受箱の受信
-				else if (_SendOrReceive.ToLower().Equals(Common.SendOrReceive.boxreceive.ToString().ToLower()))
+				else if (_SendOrReceive.ToLower().Equals(Common.SendOrReceive.BoxReceive.ToString().ToLower()))
 				{
 					form = new frmFileBoxReceive();
 					((frmFileBoxReceive)form).User = _User;
@@ -523,12 +521,12 @@ namespace Privano.Neo.Gui
 				var treePane = new TreePane();
 				Entity entity = treePane.Edit();
 				// ファイル送受の送信
-				if (_SendOrReceive.ToLower().Equals(Common.SendOrReceive.send.ToString().ToLower()))
+				if (_SendOrReceive.ToLower().Equals(Common.SendOrReceive.Send.ToString().ToLower()))
 				{
 					form = new frmSendFileSettings(_EditMode, _User, _File, logging, entity);
 				}
 					// ファイル送受の受信
-				else if (_SendOrReceive.ToLower().Equals(Common.SendOrReceive.receive.ToString().ToLower()))
+				else if (_SendOrReceive.ToLower().Equals(Common.SendOrReceive.Receive.ToString().ToLower()))
 				{
 					form = new frmReceiveFileSettings(_EditMode, _User, _File, logging, entity);
 				}

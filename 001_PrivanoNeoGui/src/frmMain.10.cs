@@ -1,20 +1,6 @@
 using System.Windows.Forms;
-using Privano.Neo.Common;
-using Privano.Neo.BusinessLayer.SchedulerBusinessLogic;
-using Privano.Neo.BusinessLayer.Scheduler;
 using Privano.Neo.Support;
-using Privano.Neo.BusinessLayer.ZenginBusinessLogic;
-using Privano.Neo.RemoteClient.ProductService;
-using Privano.Neo.Support.Zengin;
-using Privano.Neo.Support.AnyLib;
-using Privano.Neo.Support.Invalidity;
-using Privano.Neo.Arc;
-using Privano.Neo.Node.Service;
-using Privano.Neo.Gui.AccessRights;
 using System.ServiceModel;
-using Privano.Neo.ServerModule;
-using Privano.Neo.Gui.Controls;
-using Privano.Neo.License;
 
 namespace Privano.Neo.Gui
 {

@@ -10,26 +10,10 @@ using System.Resources;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using Privano.Neo.Afp.Common;
 using Privano.Neo.Afp.Biz;
-using Privano.Neo.Afp.Da;
-using Privano.Neo.Afp.Ui.FileMonitor;
-using Privano.Neo.Afp.Ui.RestoreSetting;
-using Privano.Neo.Afp.Ui.Schedule;
 using Privano.Neo.Base.BusinessLogics.Entities;
-using Privano.Neo.Base.BusinessLogics.Criterias;
-using PRIVANO.Sys.Util.Directions;
-using Privano.Neo.Base;
-using Privano.NeoBase.Ui.Release.ErrorMessageBox;
 
-using Privano.Neo.Zgn.UI.Communicate;
-using Privano.Neo.Zgn.UI.ConnectSource;
-using Privano.Neo.Zgn.UI.Mapping;
-using Privano.Neo.Zgn.Common;
 using Privano.Neo.Zgn.Biz;
-using Privano.Neo.Zgn.Ui.CreateOriginal;
-using Privano.Neo.Zgn.Ui.EditOriginal;
-using Privano.Neo.Zgn.Ui.FileMonitor;
 
 
 namespace Privano.Neo.Gui
@@ -163,7 +147,7 @@ namespace Privano.Neo.Gui
                 // A protocol other than JX or ZGN leaves both flags false. The send and receive
                 // cases then open nothing, and the schedule protocol stays empty unless the parent
                 // flow type is Wild.
-                if (_NeoCommon.NeoSelectedProtocol.Equals(Common.Protocol.JX.ToString()))
+                if (_NeoCommon.NeoSelectedProtocol.Equals(Common.Protocol.JXC.ToString()))
                 {
                     jx = true;
                 }
@@ -177,13 +161,13 @@ namespace Privano.Neo.Gui
 
                 switch (iconType)
                 {
-                    case Common.IconType.JX_ROOT:
+                    case Common.IconType.JX:
                         //JXフォルダー右クリックで「新規」を押した時
                         //「ユーザ基本設定」を開く
                         showUserJXClientSettings("New", _NeoCommon.NeoSelectedUser);
                         break;
 
-                    case Common.IconType.NTU_SEND_FILE:
+                    case Common.IconType.SendFile:
                         //ユーザー配下の送信フォルダーで右クリック「新規」押した時
                         //プロトコル毎の送信設定を開く
                         if (jx)
@@ -199,7 +183,7 @@ namespace Privano.Neo.Gui
                         }
                         break;
 
-                    case Common.IconType.NTU_RECEIVE:
+                    case Common.IconType.ReceiveFile:
                         //ユーザー配下の受信フォルダーで右クリック「新規」押した時
                         //プロトコル毎の受信設定を開く
                         if (jx)
@@ -215,13 +199,13 @@ namespace Privano.Neo.Gui
                         }
                         break;
 
-                    case Common.IconType.ZGN_ROOT:
+                    case Common.IconType.ZGN:
                         //全銀フォルダー右クリックで「新規」を押した時
                         //ユーザー基本設定を開く
                         showUserZGNClientSettings("New", _NeoCommon.NeoSelectedUser);
                         break;
 
-                    case Common.IconType.ALL_SCHEDULE:
+                    case Common.IconType.Schedule:
                         //「新規」を押した時
                         //スケジュール設定を開く
                         if (this._NeoCommon.NeoParentFlowType == Common.FlowType.Wild)
@@ -232,7 +216,7 @@ namespace Privano.Neo.Gui
                         {
                             if (jx)
                             {
-                                scheduleProtocol = Common.Protocol.JX.ToString();
+                                scheduleProtocol = Common.Protocol.JXC.ToString();
                             }
                             else
                             {
@@ -245,7 +229,7 @@ namespace Privano.Neo.Gui
                         showScheduleSettings("New", scheduleProtocol, _NeoCommon.NeoSelectedUser, _NeoCommon.NeoSelectedFile, _NeoCommon.NeoSelectedFlow, _NeoCommon.NeoParentFlowType, string.Empty);
                         break;
 
-                    case Common.IconType.ALL_FILEMONITOR:
+                    case Common.IconType.FileMonitor:
                         //「新規」を押した時
                         //ファイル監視定義基本設定を開く
                         if (this._NeoCommon.NeoParentFlowType == Common.FlowType.Wild)
@@ -256,7 +240,7 @@ namespace Privano.Neo.Gui
                         {
                             if (jx)
                             {
-                                scheduleProtocol = Common.Protocol.JX.ToString();
+                                scheduleProtocol = Common.Protocol.JXC.ToString();
                             }
                             else
                             {
@@ -383,7 +367,7 @@ namespace Privano.Neo.Gui
                 // A start failure is written to the operation log as an error under the same id
                 // that is shown to the user.
                 _NeoLogger.OperationID = "10000031";
-                _NeoLogger.OperationStatus = Logging.OperationStatusType.ERROR; // ×エラー
+                _NeoLogger.OperationStatus = Logging.OperationStatusType.Error; // ×エラー
                 _NeoLogger.OperationAppend(this.Text);
 
                 this.Cursor = Cursors.Default;
@@ -428,7 +412,7 @@ namespace Privano.Neo.Gui
 
                 if (flag)
                 {
-                    if (messageID.Equals(Common.Protocol.JX.ToString()))
+                    if (messageID.Equals(Common.Protocol.JXC.ToString()))
                     {
                         startArg += exnted1[1];
                     }
@@ -716,31 +700,31 @@ namespace Privano.Neo.Gui
                 //ツリードラッグ：ユーザ
                 switch (_NeoCommon.NeoSelectedIconType)
                 {
-                    case Common.IconType.ROOT:
+                    case Common.IconType.Root:
                         builder.Append("URoot");
                         break;
 
-                    case Common.IconType.JX_ROOT:
+                    case Common.IconType.JX:
                         builder.Append("UJX");
                         break;
 
-                    case Common.IconType.ZGN_ROOT:
+                    case Common.IconType.ZGN:
                         builder.Append("UZgn");
                         break;
 
-                    case Common.IconType.USER:
+                    case Common.IconType.User:
                         builder.Append("UUser");
                         break;
 
-                    case Common.IconType.NTU_SEND_FILE:
+                    case Common.IconType.SendFile:
                         builder.Append("USendFile");
                         break;
 
-                    case Common.IconType.NTU_RECEIVE_BOX:
+                    case Common.IconType.ReceiveBox:
                         builder.Append("UReceiveBox");
                         break;
 
-                    case Common.IconType.NTU_RECEIVE:
+                    case Common.IconType.ReceiveFile:
                         builder.Append("UReceiveFile");
                         break;
                 }
@@ -750,47 +734,47 @@ namespace Privano.Neo.Gui
                 //ツリードラッグ：ホスト
                 switch (_NeoCommon.NeoSelectedIconType)
                 {
-                    case Common.IconType.ROOT:
+                    case Common.IconType.Root:
                         builder.Append("LRoot");
                         break;
 
-                    case Common.IconType.JX_ROOT:
+                    case Common.IconType.JX:
                         builder.Append("LJX");
                         break;
 
-                    case Common.IconType.ZGN_ROOT:
+                    case Common.IconType.ZGN:
                         builder.Append("LZgn");
                         break;
 
-                    case Common.IconType.USER:
+                    case Common.IconType.User:
                         builder.Append("LUser");
                         break;
 
-                    case Common.IconType.ALL_FILE_TO_SEND:
+                    case Common.IconType.SendFileOfFlow:
                         builder.Append("LSendFileOfFlow");
                         break;
 
-                    case Common.IconType.ALL_FILE_TO_RECEIVE:
+                    case Common.IconType.ReceiveFileOfFlow:
                         builder.Append("LFlowBox");
                         break;
 
-                    case Common.IconType.ALL_FILE_UNSENT_OF_FLOW:
+                    case Common.IconType.FlowBox:
                         builder.Append("LReceiveFileOfFlow");
                         break;
 
-                    case Common.IconType.ALL_NO_USER_OF_FLOW:
+                    case Common.IconType.NoUserOfFlow:
                         builder.Append("LNoUserOfFlow");
                         break;
 
-                    case Common.IconType.ALL_NO_FILE_OF_FLOW:
+                    case Common.IconType.NoFileOfFlow:
                         builder.Append("LNoFileOfFlow");
                         break;
 
-                    case Common.IconType.ALL_SCHEDULE:
+                    case Common.IconType.Schedule:
                         builder.Append("LSchedule");
                         break;
 
-                    case Common.IconType.ALL_FILEMONITOR:
+                    case Common.IconType.FileMonitor:
                         builder.Append("LFileMonitor");
                         break;
                 }
@@ -798,7 +782,7 @@ namespace Privano.Neo.Gui
 
             // BLANK matches no case above, so its key is just "None". isNotTreeSelect sets this
             // state.
-            if (_NeoCommon.NeoSelectedIconType == Common.IconType.BLANK)
+            if (_NeoCommon.NeoSelectedIconType == Common.IconType.None)
             {
                 builder.Append("None");
             }
@@ -905,13 +889,13 @@ namespace Privano.Neo.Gui
         {
             // Returns an empty string for icon types other than the send and receive flow nodes.
             string sendOrReceive = string.Empty;
-            if (iconType == Common.IconType.ALL_FILE_TO_SEND)
+            if (iconType == Common.IconType.SendFileOfFlow)
             {
                 sendOrReceive = Common.SendOrReceive.Send.ToString();
             }
             else
             {
-                if (iconType == Common.IconType.ALL_FILE_UNSENT_OF_FLOW || iconType == Common.IconType.ALL_FILE_TO_RECEIVE)
+                if (iconType == Common.IconType.FlowBox || iconType == Common.IconType.ReceiveFileOfFlow)
                 {
                     sendOrReceive = Common.SendOrReceive.Receive.ToString();
                 }
@@ -1121,7 +1105,7 @@ namespace Privano.Neo.Gui
             _NeoCommon.NeoSelectedFileMonitor = string.Empty;
 
             // BLANK makes the menu key "None" in getMenuNodeValue.
-            _NeoCommon.NeoSelectedIconType = Common.IconType.BLANK;
+            _NeoCommon.NeoSelectedIconType = Common.IconType.None;
         }
 
         #endregion

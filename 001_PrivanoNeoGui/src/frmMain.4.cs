@@ -6,12 +6,8 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using Privano.Neo.Da;
-using Privano.Neo.Biz;
 using Privano.Neo.UI;
 using Privano.Neo.FileMonitor.UI;
-using Privano.Neo.Fss.Da;
-using Privano.Neo.Fss.Biz;
 
 namespace Privano.Neo.Gui
 {

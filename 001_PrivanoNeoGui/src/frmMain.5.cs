@@ -1,11 +1,6 @@
-using Privano.Base.Context;
 using Privano.Neo.Afp.Biz;
 using Privano.Neo.Afp.DataAccess;
-using Privano.Neo.Afp.DataSource;
-using Privano.Neo.Base.BusinessLogics;
 using Privano.Neo.Base.BusinessLogics.Entities;
-using Privano.Neo.Base.DataAccess;
-using Privano.Neo.Base.DataSource;
 using Privano.Neo.FileMonitor.Biz;
 using Privano.Neo.Schedule.Biz;
 using Privano.Neo.Zgn.Biz;

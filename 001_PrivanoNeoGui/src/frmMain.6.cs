@@ -9,9 +9,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using Privano.Neo.Biz.Afp;
-using Privano.Neo.Biz.Common.Zgn;
-using Privano.Neo.Da.Afp.Base;
 using Privano.Neo.UI;
 
 namespace Privano.Neo.Gui
@@ -255,7 +252,7 @@ namespace Privano.Neo.Gui
         // ----- Neoログ -----
         // アプリケーション開始
         _NeoLogger.OperationID="10000011";
-        _NeoLogger.OperationStatus=Logging.OperationStatusType.Info;
+        _NeoLogger.OperationStatus=Logging.OperationStatusType.Information;
         _NeoLogger.OperationAppend(new string[]{Environment.UserName, nSessionID.ToString()});
 
         //スプラッシュを閉じる
@@ -438,19 +435,19 @@ namespace Privano.Neo.Gui
     #region File
     private void newUserJXClentJToolStripMenuItem_Click(object sender, EventArgs e) {
       Logging.DebugBegan();
-      fileNew(Common.IconType.User);
+      fileNew(Common.IconType.JX);
     }
     private void newUserZenginClientJToolStripMenuItem_Click(object sender, EventArgs e) {
       Logging.DebugBegan();
-      fileNew(Common.IconType.ZenginUser);
+      fileNew(Common.IconType.ZGN);
     }
     private void newFileSendSToolStripMenuItem_Click(object sender, EventArgs e) {
       Logging.DebugBegan();
-      fileNew(Common.IconType.AfpSend) ;
+      fileNew(Common.IconType.SendFile) ;
     }
     private void newFileReceiveRToolStripMenuItem_Click(object sender, EventArgs e) {
       Logging.DebugBegan();
-      fileNew(Common.IconType.AfpReceive) ;
+      fileNew(Common.IconType.ReceiveFile) ;
     }
     private void newFlowLToolStripMenuItem_Click(object sender, EventArgs e) {
       Logging.DebugBegan();
@@ -458,7 +455,7 @@ namespace Privano.Neo.Gui
     }
     private void newScheduleSToolStripMenuItem_Click(object sender, EventArgs e) {
       Logging.DebugBegan();
-      fileNew(Common.IconType.ScheduleAdd);
+      fileNew(Common.IconType.Schedule);
     }
     private void newFileMonitorMToolStripMenuItem_Click(object sender, EventArgs e) {
       Logging.DebugBegan();
@@ -598,19 +595,19 @@ namespace Privano.Neo.Gui
     #region ToolBar
     private void userJXClientToolStripMenuItem_Click(object sender, EventArgs e) {
       Logging.DebugBegan();
-      fileNew(Common.IconType.User) ;
+      fileNew(Common.IconType.JX) ;
     }
     private void userZenginClientToolStripMenuItem_Click(object sender, EventArgs e) {
       Logging.DebugBegan();
-      fileNew(Common.IconType.ZenginUser);
+      fileNew(Common.IconType.ZGN);
     }
     private void fileSendToolStripMenuItem_Click(object sender, EventArgs e) {
       Logging.DebugBegan();
-      fileNew(Common.IconType.AfpSend) ;
+      fileNew(Common.IconType.SendFile) ;
     }
     private void fileReceiveToolStripMenuItem_Click(object sender, EventArgs e) {
       Logging.DebugBegan();
-      fileNew(Common.IconType.AfpReceive) ;
+      fileNew(Common.IconType.ReceiveFile) ;
     }
     private void flowToolStripButton_Click(object sender, EventArgs e) {
       Logging.DebugBegan();
@@ -618,7 +615,7 @@ namespace Privano.Neo.Gui
     }
     private void scheduleToolStripButton_Click(object sender, EventArgs e) {
       Logging.DebugBegan();
-      fileNew(Common.IconType.ScheduleAdd) ;
+      fileNew(Common.IconType.Schedule) ;
     }
     private void fileMonitorToolSTripButton_Click(object sender, EventArgs e) {
       Logging.DebugBegan();

@@ -6,14 +6,9 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using Privano.Neo.Afp;
 using Privano.Neo.Afp.Biz;
 using Privano.Neo.Afp.UI;
-using Privano.Neo.Base.Logging;
-using Privano.Neo.Schedule.Biz.Watch;
 using Privano.Neo.UI;
-using Privano.Neo.UI.Tree;
-using Privano.Neo.Schedule;
 
 namespace Privano.Neo.Gui
 {
@@ -726,7 +721,7 @@ namespace Privano.Neo.Gui
                     }
                 }
                 // Zengin
-                else if (protocol.Equals(Neo.Common.Protocol.Zengin.ToString()))
+                else if (protocol.Equals(Neo.Common.Protocol.ZGN.ToString()))
                 {
                     alExt2 = Common.GetExtend2ZgnParameters(paras);
                     string zgnUser = string.Empty;

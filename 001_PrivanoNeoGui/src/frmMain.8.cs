@@ -82,7 +82,7 @@ namespace Privano.Neo.Gui
         Common.ShowMessageWarn(_NeoCommon.GetFixedMessage(), this.Text);
 
         _NeoLogger.OperationID = "10201875";
-        _NeoLogger.OperationStatus = Logging.OperationStatusType.Normal;
+        _NeoLogger.OperationStatus = Logging.OperationStatusType.Information;
         _NeoLogger.OperationAppend(_NeoCommon.NeoSelectedUser, string.IsNullOrEmpty(_NeoCommon.NeoSelectedFlow) ? Privano.Neo.Gui.Resources.Statements.JxBox : _NeoCommon.NeoSelectedFlow);
 
         this.neoTreeAfp.NeoProtocol = Common.GetProtocolName(_NeoCommon.NeoSelectedProtocol);
@@ -121,7 +121,7 @@ namespace Privano.Neo.Gui
         Common.ShowMessageWarn(_NeoCommon.GetFixedMessage(), this.Text);
 
         _NeoLogger.OperationID = "10201875";
-        _NeoLogger.OperationStatus = Logging.OperationStatusType.Normal;
+        _NeoLogger.OperationStatus = Logging.OperationStatusType.Information;
         _NeoLogger.OperationAppend(_NeoCommon.NeoSelectedUser, string.IsNullOrEmpty(_NeoCommon.NeoSelectedFlow) ? Resources.Statements.JxBox : _NeoCommon.NeoSelectedFlow);
 
         this.neoTreeAfp.NeoProtocol = Common.GetProtocolName(_NeoCommon.NeoSelectedProtocol);
@@ -201,14 +201,14 @@ namespace Privano.Neo.Gui
 
       // The new user takes the type of the selected icon. Any icon type other than Jx or Zgn
       // creates nothing.
-      if (_NeoCommon.NeoSelectedIconType == Common.IconType.Jx)
+      if (_NeoCommon.NeoSelectedIconType == Common.IconType.JX)
       {
-        this.fileNew(Common.IconType.Jx);
+        this.fileNew(Common.IconType.JX);
       }
 
-      if (_NeoCommon.NeoSelectedIconType == Common.IconType.Zgn)
+      if (_NeoCommon.NeoSelectedIconType == Common.IconType.ZGN)
       {
-        this.fileNew(Common.IconType.Zgn);
+        this.fileNew(Common.IconType.ZGN);
       }
     }
 
@@ -216,28 +216,28 @@ namespace Privano.Neo.Gui
     {
       Logging.DebugBegan();
 
-      this.fileNew(Common.IconType.Jx);
+      this.fileNew(Common.IconType.JX);
     }
 
     private void neoTreeUser_MenuNewZGNUserClick(object sender, EventArgs e)
     {
       Logging.DebugBegan();
 
-      this.fileNew(Common.IconType.Zgn);
+      this.fileNew(Common.IconType.ZGN);
     }
 
     private void neoTreeUser_MenuNewSendClick(object sender, EventArgs e)
     {
       Logging.DebugBegan();
 
-      this.fileNew(Common.IconType.Send);
+      this.fileNew(Common.IconType.SendFile);
     }
 
     private void neoTreeUser_MenuNewReceiveClick(object sender, EventArgs e)
     {
       Logging.DebugBegan();
 
-      this.fileNew(Common.IconType.Receive);
+      this.fileNew(Common.IconType.ReceiveFile);
     }
 
     private void neoTreeUser_MenuEditClick(object sender, EventArgs e)
@@ -275,14 +275,14 @@ namespace Privano.Neo.Gui
     {
       Logging.DebugBegan();
 
-      if (_NeoCommon.NeoSelectedIconType.Equals(Common.IconType.Jx))
+      if (_NeoCommon.NeoSelectedIconType.Equals(Common.IconType.JX))
       {
-        this.fileNew(Common.IconType.Jx);
+        this.fileNew(Common.IconType.JX);
       }
 
-      if (_NeoCommon.NeoSelectedIconType.Equals(Common.IconType.Zgn))
+      if (_NeoCommon.NeoSelectedIconType.Equals(Common.IconType.ZGN))
       {
-        this.fileNew(Common.IconType.Zgn);
+        this.fileNew(Common.IconType.ZGN);
       }
     }
 
@@ -290,14 +290,14 @@ namespace Privano.Neo.Gui
     {
       Logging.DebugBegan();
 
-      if (_NeoCommon.NeoSelectedIconType.Equals(Common.IconType.Jx))
+      if (_NeoCommon.NeoSelectedIconType.Equals(Common.IconType.JX))
       {
-        this.fileNew(Common.IconType.Jx);
+        this.fileNew(Common.IconType.JX);
       }
 
-      if (_NeoCommon.NeoSelectedIconType.Equals(Common.IconType.Zgn))
+      if (_NeoCommon.NeoSelectedIconType.Equals(Common.IconType.ZGN))
       {
-        this.fileNew(Common.IconType.Zgn);
+        this.fileNew(Common.IconType.ZGN);
       }
     }
 

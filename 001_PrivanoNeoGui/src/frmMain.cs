@@ -7,12 +7,9 @@ namespace Privano.Neo.Gui {
     using System.Drawing;
     using System.Drawing.Printing;
     using System.Windows.Forms;
+    using System.Data;
 
-    using Privano.Neo.Base;
     using Privano.Neo.Afp.Biz;
-    using Privano.Neo.Afp.Base;
-    using Privano.Neo.Afp.Biz.Entities;
-    using Privano.Neo.Afp.Biz.Message;
     using Privano.Neo.Gui.Properties;
     using Privano.Neo.Schedule.Biz;
     using Privano.Neo.Schedule.Biz.Entities;
@@ -67,7 +64,7 @@ namespace Privano.Neo.Gui {
         private Logging _NeoLogger;                         // ログ出力クラス
         private Settings _NeoSettings;                      // 環境設定クラス
         private ErrorList _ErrorInfoList;                   // エラー情報クラス
-        private License _NeoLicense;                        // ライセンス情報クラス
+        private Neo.License _NeoLicense;                      // ライセンス情報クラス
         private Watch _NeoScheduleWatch;                    // スケジュール管理マネージャ
         private FileMonitor.Biz.Watch _NeoFileMonitorWatch; // ファイル監視管理マネージャ
         private FileMaintenanceEntity _FMEntity;            // ファイルメンテナンス情報

@@ -222,6 +222,7 @@ namespace Privano.Neo
             /// 非ユーザ受信
             /// </summary>
             NoFileOfFlow,
+            Wild,
         }
 
         /// <summary>
@@ -285,7 +286,15 @@ namespace Privano.Neo
             /// <summary>
             /// エラー終了(例外エラー)
             /// </summary>
-            ExceptionError
+            ExceptionError,
+            Syntax,
+            Approach,
+            License,
+            System,
+            User,
+            HelpOnly,
+            ArgmentsMissing,
+            Uncaught
         }
 
         /// <summary>
@@ -352,7 +361,8 @@ namespace Privano.Neo
             /// <summary>
             /// アイコンなし
             /// </summary>
-            None
+            None,
+            Flow
         }
 
         /// <summary>
@@ -514,7 +524,10 @@ namespace Privano.Neo
             POP3,
             Reception,
             Send,
-            Share
+            Share,
+            ZgnPcLink,
+            ZgnFileLink,
+            ANSaFOS
         }
 
         /// <summary>
@@ -597,7 +610,11 @@ namespace Privano.Neo
             UserAP = 2,
             Transform = 3,
             Schedule = 4,
-            FileMoniter = 5
+            FileMoniter = 5,
+            JX,
+            ZGN,
+            Undefined,
+            Local
         }
 
         /// <summary>
@@ -614,7 +631,46 @@ namespace Privano.Neo
             NeoAfpGui = 2,
             NeoJxc = 3,
             NeoZgn = 4,
-            NeoAuto = 5
+            NeoAuto = 5,
+            Notification = 6
+        }
+
+        /// <summary>
+        /// 次回起動予定の状態
+        /// </summary>
+        public enum NextScheduleStatus
+        {
+            Wait,
+            Cancel,
+            Executing,
+        }
+
+        /// <summary>
+        /// 実行結果の状態
+        /// </summary>
+        public enum OperationStatus
+        {
+            Success,
+            Failure,
+            Cancel,
+        }
+
+        /// <summary>
+        /// 設定画面の動作
+        /// </summary>
+        public enum ActionMode
+        {
+            New,
+            Edit,
+            Copy,
+        }
+
+        /// <summary>
+        /// 次回起動予定ペインの表示データの表名
+        /// </summary>
+        public enum NextScheduleDisplayConditionParamaterName
+        {
+            Display,
         }
 
         public const string AfpExeName = @"NeoAfp.exe";
