@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Privano.Neo.UI
@@ -38,6 +40,102 @@ namespace Privano.Neo.UI
                     listBox.SetSelected(i, true);
                 }
             }
+        }
+
+        /// <summary>
+        /// 列幅。設定値があればその幅、無ければ内容の幅
+        /// </summary>
+        public static int SetColumnWidth(int settingWidth, int contentWidth)
+        {
+            return settingWidth > 0 ? settingWidth : contentWidth;
+        }
+
+        /// <summary>
+        /// 列見出しの並べ替えの印を消す
+        /// </summary>
+        public static void InitializeSortGlyph(DataGridView grid)
+        {
+            foreach (DataGridViewColumn column in grid.Columns)
+            {
+                column.HeaderCell.SortGlyphDirection = SortOrder.None;
+            }
+        }
+
+        /// <summary>
+        /// 行の数に合わせて縦スクロールバーを出し直す
+        /// </summary>
+        public static void VisibleVerticalSchroolBar(DataGridView grid)
+        {
+            grid.PerformLayout();
+            grid.Invalidate();
+        }
+
+        /// <summary>
+        /// ファイルの無いフローのユーザ欄に出す名前
+        /// </summary>
+        public static string GetNoFileOfFlowName()
+        {
+            return "(ファイルなし)";
+        }
+
+        /// <summary>
+        /// 次回起動予定の状態の表示
+        /// </summary>
+        public static string CreateNextScheduleStatus(string status)
+        {
+            switch (status)
+            {
+                case "Wait":
+                    return "待機中";
+                case "Cancel":
+                    return "停止";
+                case "Executing":
+                    return "実行中";
+            }
+            return status;
+        }
+
+        /// <summary>
+        /// 前回実行結果の表示
+        /// </summary>
+        public static string CreateNextScheduleExecuteResult(string result)
+        {
+            switch (result)
+            {
+                case "Success":
+                    return "正常終了";
+                case "Failure":
+                    return "異常終了";
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 画面の位置と大きさ。最小値より小さい値は最小値にする
+        /// </summary>
+        public static void SetDesktopBounds(Form form, int x, int y, int width, int height, int minX, int minY, int minWidth, int minHeight)
+        {
+            form.DesktopBounds = new Rectangle(System.Math.Max(x, minX), System.Math.Max(y, minY), System.Math.Max(width, minWidth), System.Math.Max(height, minHeight));
+        }
+
+        /// <summary>
+        /// 画面の位置。最小値より小さい値は最小値にする
+        /// </summary>
+        public static void SetDesktopLocation(Form form, int x, int y, int minX, int minY)
+        {
+            form.DesktopLocation = new Point(System.Math.Max(x, minX), System.Math.Max(y, minY));
+        }
+
+        /// <summary>
+        /// システム設定を保存し、結果を操作ログに出す(成功は情報、失敗はエラー)
+        /// </summary>
+        public static bool SetSetting(Common common, Logging logging, Dictionary<string, string> settings, string successID, string failureID)
+        {
+            bool result = common.SetSetting(settings);
+            logging.OperationID = result ? successID : failureID;
+            logging.OperationStatus = result ? Logging.OperationStatusType.Information : Logging.OperationStatusType.Error;
+            logging.OperationAppend();
+            return result;
         }
     }
 }
