@@ -270,7 +270,7 @@ namespace Privano.Neo.Gui
         private void schedulePaneExecuteToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Logging.DebugBegan();
-            this._NeoScheduleWatch.ChangeStatus(StatusType.Executing, this._NsProtocolValue, this._NsFlowValue, this._NsUserValue, this._NsFileValue, this._NsScheduleValue, this._NsScheduleDateTimeValue, this._NsPrevDateTimeValue);
+            this._NeoScheduleWatch.ChangeStatus(Schedule.Biz.Watch.StatusType.Execute, this._NsProtocolValue, this._NsFlowValue, this._NsUserValue, this._NsFileValue, this._NsScheduleValue, this._NsScheduleDateTimeValue, this._NsPrevDateTimeValue);
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace Privano.Neo.Gui
         private void schedulePaneWaitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Logging.DebugBegan();
-            this._NeoScheduleWatch.ChangeStatus(StatusType.Wait, this._NsProtocolValue, this._NsFlowValue, this._NsUserValue, this._NsFileValue, this._NsScheduleValue, this._NsScheduleDateTimeValue, this._NsPrevDateTimeValue);
+            this._NeoScheduleWatch.ChangeStatus(Schedule.Biz.Watch.StatusType.Wait, this._NsProtocolValue, this._NsFlowValue, this._NsUserValue, this._NsFileValue, this._NsScheduleValue, this._NsScheduleDateTimeValue, this._NsPrevDateTimeValue);
         }
 
         /// <summary>
@@ -304,7 +304,7 @@ namespace Privano.Neo.Gui
         private void schedulePaneCancelToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Logging.DebugBegan();
-            this._NeoScheduleWatch.ChangeStatus(StatusType.Cancel, this._NsProtocolValue, this._NsFlowValue, this._NsUserValue, this._NsFileValue, this._NsScheduleValue, this._NsScheduleDateTimeValue, this._NsPrevDateTimeValue);
+            this._NeoScheduleWatch.ChangeStatus(Schedule.Biz.Watch.StatusType.Cancel, this._NsProtocolValue, this._NsFlowValue, this._NsUserValue, this._NsFileValue, this._NsScheduleValue, this._NsScheduleDateTimeValue, this._NsPrevDateTimeValue);
         }
 
         #endregion
