@@ -26,20 +26,12 @@ namespace Privano.Neo.AutoOperation
 
         public static void PutInfo(string id, string[] variables)
         {
-            put(Logging.OperationStatusType.Information, id, variables);
+            Logging.Put(Logging.OperationStatusType.Information, id, variables);
         }
 
         public static void PutError(string id, string[] variables)
         {
-            put(Logging.OperationStatusType.Error, id, variables);
-        }
-
-        private static void put(Logging.OperationStatusType status, string id, string[] variables)
-        {
-            Logging logging = new Logging();
-            logging.OperationID = id;
-            logging.OperationStatus = status;
-            logging.OperationAppend(variables);
+            Logging.Put(Logging.OperationStatusType.Error, id, variables);
         }
     }
 }

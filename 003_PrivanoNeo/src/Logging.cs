@@ -94,20 +94,44 @@ namespace Privano.Neo
         /// </summary>
         public static string GetMessage(string messageID, string separator, params string[] variables)
         {
+            return withMessageID(messageID, common =>
+            {
+                string message = common.GetFixedMessage();
+                string variable = common.GetVariableMessage(variables ?? new string[0]);
+                return string.IsNullOrEmpty(variable) ? message : message + separator + variable;
+            });
+        }
+
+        /// <summary>
+        /// Common の MessageID を一時的に変えて文言を読み、元に戻す
+        /// </summary>
+        private static string withMessageID(string messageID, Func<Common, string> read)
+        {
             Common common = Common.GetInstance();
             lock (common)
             {
                 string saved = common.MessageID;
                 common.MessageID = messageID;
-                string message = common.GetFixedMessage();
-                string variable = common.GetVariableMessage(variables ?? new string[0]);
-                if (!string.IsNullOrEmpty(variable))
+                try
                 {
-                    message += separator + variable;
+                    return read(common);
                 }
-                common.MessageID = saved;
-                return message;
+                finally
+                {
+                    common.MessageID = saved;
+                }
             }
+        }
+
+        /// <summary>
+        /// 状態と操作IDを指定して操作ログを1件追記する
+        /// </summary>
+        public static void Put(OperationStatusType status, string id, params string[] variables)
+        {
+            Logging logging = new Logging();
+            logging.OperationID = id;
+            logging.OperationStatus = status;
+            logging.OperationAppend(variables);
         }
 
         /// <summary>
@@ -115,19 +139,11 @@ namespace Privano.Neo
         /// </summary>
         public void OperationAppend(params string[] variables)
         {
-            Common common = Common.GetInstance();
             DateTime logDateTime = OperationDatetime == DateTime.MinValue ? DateTime.Now : OperationDatetime;
             OperationDatetime = DateTime.MinValue;
             // 改行はログペインが空白に置き換える "\r\n" の文字列で残す
             string message = GetMessage(OperationID, @"\r\n", variables);
-            string guidance;
-            lock (common)
-            {
-                string messageID = common.MessageID;
-                common.MessageID = OperationID;
-                guidance = common.GetGuidance();
-                common.MessageID = messageID;
-            }
+            string guidance = withMessageID(OperationID, common => common.GetGuidance());
             XElement log = new XElement("Log",
                 new XElement(Common.ElementScheduleDateTime, ScheduleDateTime),
                 new XElement(Common.ElementLogDateTime, logDateTime.ToString(LogDateTimeFormat)),

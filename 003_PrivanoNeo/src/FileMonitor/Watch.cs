@@ -45,7 +45,7 @@ namespace Privano.Neo.FileMonitor.Biz
                 catch (Exception ex)
                 {
                     Logging.DebugException(ex);
-                    put(Logging.OperationStatusType.Error, "30201601", name, ex.Message);
+                    Logging.Put(Logging.OperationStatusType.Error, "30201601", name, ex.Message);
                 }
             }
             // 歴番を数えた設定を保存する
@@ -67,12 +67,12 @@ namespace Privano.Neo.FileMonitor.Biz
                     Directory.CreateDirectory(backupFolder);
                     string target = backupName(setting, name, backupFolder, file.Extension);
                     file.MoveTo(target);
-                    put(Logging.OperationStatusType.Information, "30201002", name, file.Name, target);
+                    Logging.Put(Logging.OperationStatusType.Information, "30201002", name, file.Name, target);
                 }
                 else
                 {
                     file.Delete();
-                    put(Logging.OperationStatusType.Information, "30201001", name, file.Name);
+                    Logging.Put(Logging.OperationStatusType.Information, "30201001", name, file.Name);
                 }
                 count++;
             }
@@ -106,14 +106,6 @@ namespace Privano.Neo.FileMonitor.Biz
                     return path;
                 }
             }
-        }
-
-        private static void put(Logging.OperationStatusType status, string id, params string[] variables)
-        {
-            Logging logging = new Logging();
-            logging.OperationID = id;
-            logging.OperationStatus = status;
-            logging.OperationAppend(variables);
         }
     }
 }
