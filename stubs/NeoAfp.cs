@@ -1,6 +1,8 @@
-// Stand-in for NeoAfp.exe, the flow runner (another program) that the scheduler and the main window
-// start beside the assemblies and wait for. It runs no flow: it appends the command line it was
-// given (the arguments separated by tabs, one line a run) to NeoAfp.args beside itself, and exits 0.
+// Stand-in for the other programs started beside the assemblies: NeoAfp.exe, the flow runner that the
+// scheduler and the main window start and wait for, and, as copies of it, NeoJxClient.exe and
+// NeoZgnClient.exe (the JX and Zengin clients that the main window starts for a user's connection) and
+// NeoChkConime.exe (checked at the main window's load). It runs nothing: it appends the command line it
+// was given (the arguments separated by tabs, one line a run) to <its name>.args beside itself, and exits 0.
 using System;
 using System.IO;
 
@@ -10,8 +12,8 @@ namespace Privano.Neo.Stubs
     {
         public static int Main(string[] args)
         {
-            string folder = Path.GetDirectoryName(typeof(NeoAfp).Assembly.Location);
-            File.AppendAllText(Path.Combine(folder, "NeoAfp.args"), string.Join("\t", args) + Environment.NewLine);
+            string location = typeof(NeoAfp).Assembly.Location;
+            File.AppendAllText(Path.ChangeExtension(location, ".args"), string.Join("\t", args) + Environment.NewLine);
             return 0;
         }
     }

@@ -56,6 +56,20 @@ namespace Privano.Neo.Tests
         }
 
         /// <summary>
+        /// Lets the window's events run until the condition holds (at most 10 seconds).
+        /// </summary>
+        internal static bool Until(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return condition();
+        }
+
+        /// <summary>
         /// Shows the form without blocking and lets its Load run.
         /// </summary>
         internal static T Shown<T>(T form) where T : Form

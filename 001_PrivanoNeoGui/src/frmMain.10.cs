@@ -35,7 +35,10 @@ namespace Privano.Neo.Gui
             Flow,
             FlowBox,
             Schedule,
-            FileMonitor
+            FileMonitor,
+            File,
+            ANSaFOSSettingFile,
+            ANSaFOSSettingMultiFile
         }
     }
 }

@@ -708,7 +708,7 @@ namespace Privano.Neo.Gui {
                 // handled by the same instance.
                 _Host = new ServiceHost(wcfService); //ServiceHostにオブジェクトをセット
                 NetNamedPipeBinding netNamedPipe = new NetNamedPipeBinding();
-                Uri baseAddress = Common.GetWcfEndPointAddress(Common.WcfServices.Notification);
+                Uri baseAddress = new Uri(Common.GetWcfEndPointAddress(Common.WcfServices.Notification));
                 _Host.AddServiceEndpoint(
                     typeof(Privano.Neo.Gui.IWcfService), netNamedPipe, baseAddress); //ServiceHostにエンドポイントを追加
                 _Host.Open(); //ServiceHostをオープン

@@ -112,7 +112,7 @@ namespace Privano.Neo.Base.BusinessLogics.Entities
         {
         }
 
-        public object GetSource()
+        public virtual object GetSource()
         {
             return baseData;
         }
