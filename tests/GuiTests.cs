@@ -28,8 +28,16 @@ namespace Privano.Neo.Tests
             Clean();
         }
 
+        private static readonly string Settings = Path.Combine(Root, "System.settings");
+        private static readonly string ShippedSettings = File.ReadAllText(Path.Combine(Root, "..", "..", "..", "003_PrivanoNeo", "src", "System.settings"));
+
+        /// <summary>
+        /// Removes the settings, data and logs that a test made and puts back the shipped System.settings.
+        /// </summary>
         internal static void Clean()
         {
+            File.WriteAllText(Settings, ShippedSettings);
+            Common.GetInstance().GetSystemSettingsDocument();
             ScheduleTests.Clean();
             foreach (string folder in new[] { "Settings", "Data", "History" })
             {
@@ -53,6 +61,11 @@ namespace Privano.Neo.Tests
 
         internal static frmMain OpenMain()
         {
+            // The folders that Program.Main checks and makes before it opens the window.
+            foreach (string folder in new[] { "Operation", "Execute" })
+            {
+                Directory.CreateDirectory(Path.Combine(Root, "Log", folder));
+            }
             typeof(frmMain).GetField("_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             frmMain main = frmMain.GetInstance();
             Ui.Answering(() => Ui.Shown(main));

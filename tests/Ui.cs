@@ -13,12 +13,12 @@ namespace Privano.Neo.Tests
     {
         /// <summary>
         /// Runs the action; meanwhile each open form that the handler returns true for is handed to it
-        /// once, and every message box is closed. Gives the texts of the message boxes.
+        /// once (forms open before are left alone), and every message box is closed. Gives the texts of the message boxes.
         /// </summary>
         internal static List<string> Answering(Action action, Func<Form, bool> handler = null)
         {
             List<string> texts = new List<string>();
-            HashSet<Form> handled = new HashSet<Form>();
+            HashSet<Form> handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Timer timer = new Timer() { Interval = 100 };
             timer.Tick += (sender, e) =>
             {

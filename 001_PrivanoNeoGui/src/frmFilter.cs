@@ -77,6 +77,16 @@ namespace Privano.Neo.Gui
                 chkOperationFatal, chkExecuteSuccess, chkExecuteFailure, chkExecuteCancel, chkIsHiddenLogID, txtHiddenLogIDs, numDisplayCount, chkIsAutoUpdate, apply, close });
             CancelButton = close;
             Load += (sender, e) => showValues();
+            // 開く前の表示条件(ページ送り・期間の設定が読む)はシステム設定の値
+            Common.GetInstance().GetSystemSettingsDocument();
+            LogShowSelect = Common.GetSystemSettings("LogShowSelect");
+            OperationInfo = Common.TryParseBool(Common.GetSystemSettings("OperationInfo"));
+            OperationWarn = Common.TryParseBool(Common.GetSystemSettings("OperationWarn"));
+            OperationError = Common.TryParseBool(Common.GetSystemSettings("OperationError"));
+            OperationFatal = Common.TryParseBool(Common.GetSystemSettings("OperationFatal"));
+            ExecuteSuccess = Common.TryParseBool(Common.GetSystemSettings("ExecuteSuccess"));
+            ExecuteFailure = Common.TryParseBool(Common.GetSystemSettings("ExecuteFailure"));
+            ExecuteCancel = Common.TryParseBool(Common.GetSystemSettings("ExecuteCancel"));
         }
 
         /// <summary>
@@ -179,7 +189,7 @@ namespace Privano.Neo.Gui
             main.IsHiddenLogID = IsHiddenLogID;
             main.HiddenLogIDs = HiddenLogIDs;
             main.IsApply = IsApply;
-            main.PageIndex = 1;
+            main.PageIndex = 0;
 
             settings["LogShowSelect"] = LogShowSelect;
             settings["ExecuteSuccess"] = ExecuteSuccess.ToString();

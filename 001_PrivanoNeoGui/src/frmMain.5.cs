@@ -798,6 +798,7 @@ namespace Privano.Neo.Gui {
             _IsHiddenLogID = false;
             _HiddenLogIDs = new ArrayList();
             _IsApply = false;
+            _Filter = new frmFilter();
             _DsUser = Settings.CreateUserList();
             _DsFile = Settings.CreateFileList();
             // The static data is prepared before readSettings or the trees can use it.

@@ -79,35 +79,19 @@ namespace Privano.Neo.UI
         }
 
         /// <summary>
-        /// 次回起動予定の状態の表示
+        /// 次回起動予定の状態(Wait・Cancel・Executing)のアイコン。絵は空白の代わり
         /// </summary>
-        public static string CreateNextScheduleStatus(string status)
+        public static Image CreateNextScheduleStatus(string status)
         {
-            switch (status)
-            {
-                case "Wait":
-                    return "待機中";
-                case "Cancel":
-                    return "停止";
-                case "Executing":
-                    return "実行中";
-            }
-            return status;
+            return status == "Wait" || status == "Cancel" || status == "Executing" ? new Bitmap(16, 16) : null;
         }
 
         /// <summary>
-        /// 前回実行結果の表示
+        /// 前回実行結果(Success・Failure)のアイコン。絵は空白の代わり
         /// </summary>
-        public static string CreateNextScheduleExecuteResult(string result)
+        public static Image CreateNextScheduleExecuteResult(string result)
         {
-            switch (result)
-            {
-                case "Success":
-                    return "正常終了";
-                case "Failure":
-                    return "異常終了";
-            }
-            return result;
+            return result == "Success" || result == "Failure" ? new Bitmap(16, 16) : null;
         }
 
         /// <summary>

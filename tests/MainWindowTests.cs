@@ -1,0 +1,217 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Privano.Neo.Gui;
+using Privano.Neo.Schedule.Biz;
+using Xunit;
+
+namespace Privano.Neo.Tests
+{
+    /// <summary>
+    /// The main window's panes, filter, views and own dialogs, opened as the program does behind its key check.
+    /// </summary>
+    public class MainWindowTests : IDisposable
+    {
+        private readonly frmMain main;
+
+        public MainWindowTests()
+        {
+            GuiTests.Clean();
+            ScheduleTests.SetActive(false);
+            main = GuiTests.OpenMain();
+        }
+
+        public void Dispose()
+        {
+            main.Close();
+            GuiTests.Clean();
+        }
+
+        private static void Invoke(object target, string method, params object[] arguments)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, arguments);
+        }
+
+        private static string[] Column(DataGridView grid, string column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+        }
+
+        /// <summary>
+        /// Writes an execution log entry (Log\Execute\yyyyMMdd.xml) for a user's run.
+        /// </summary>
+        private static void WriteExecuteLog(string user, string status)
+        {
+            string folder = Path.Combine(GuiTests.Root, "Log", "Execute");
+            Directory.CreateDirectory(folder);
+            new XDocument(new XElement("ExecuteLog", new XElement("Log", new XElement("LogDateTime", DateTime.Now.ToString(Logging.LogDateTimeFormat)),
+                new XElement("Status", status), new XElement("LogID", "40000001"), new XElement("Message", "run"), new XElement("RelationID", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff")),
+                new XElement("User", user), new XElement("Protocol", "JXC"), new XElement("ReExecute", "false"))))
+                .Save(Path.Combine(folder, DateTime.Now.ToString("yyyyMMdd") + ".xml"));
+        }
+
+        private DataGridView Log
+        {
+            get { return Ui.Field<DataGridView>(main, "dgvOperation"); }
+        }
+
+        [Fact]
+        public void LogPaneShowsTheNewestPageAndPagesBackAndForth()
+        {
+            foreach (string id in new[] { "10201875", "10201876", "10201877" })
+            {
+                Logging.Put(Logging.OperationStatusType.Information, id);
+                System.Threading.Thread.Sleep(5);
+            }
+            main.DisplayCount = 2;
+            Ui.Field<ToolStripMenuItem>(main, "visibleSortOrderDateDToolStripMenuItem").PerformClick();
+            Assert.Equal(new[] { "10201876", "10201877" }, Column(Log, "LogID"));
+            Assert.False(Ui.Field<ToolStripButton>(main, "nextToolStripButton").Enabled);
+            Ui.Field<ToolStripButton>(main, "prevToolStripButton").PerformClick();
+            Assert.Equal(new[] { "10000011", "10201875" }, Column(Log, "LogID"));
+            Ui.Field<ToolStripButton>(main, "nextToolStripButton").PerformClick();
+            Assert.Equal(new[] { "10201876", "10201877" }, Column(Log, "LogID"));
+        }
+
+        [Fact]
+        public void LogRowDoubleClickOpensDetailForOperationsAndViewerForRuns()
+        {
+            WriteExecuteLog("U1", "Failure");
+            Ui.Field<ToolStripMenuItem>(main, "visibleSortOrderDateDToolStripMenuItem").PerformClick();
+            var opened = new System.Collections.Generic.List<string>();
+            foreach (int row in new[] { 0, Log.Rows.Count - 1 })
+            {
+                Log.Rows[row].Selected = true;
+                Invoke(main, "dgvOperation_CellMouseClick", Log, new DataGridViewCellMouseEventArgs(0, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Ui.Answering(() => Invoke(main, "dgvOperation_CellDoubleClick", Log, new DataGridViewCellEventArgs(0, row)), f => { opened.Add(f.GetType().Name); f.Close(); return true; });
+            }
+            Assert.Equal(new[] { "frmOperationLogViewer", "frmLogDetail" }, opened.OrderByDescending(n => n));
+        }
+
+        [Fact]
+        public void FilterFromTheTreeSelectionAndFromTheFilterWindow()
+        {
+            GuiTests.WriteUser("JX", "U1");
+            WriteExecuteLog("U1", "Success");
+            Ui.Field<ToolStripMenuItem>(main, "visibleTreeUserUToolStripMenuItem").PerformClick();
+            var tree = Ui.Field<UI.NeoTreeUser>(main, "neoTreeUser");
+            Invoke(main, "readSettings");
+            tree.DstUser = Ui.Field<DataSet>(main, "_DsUser");
+            tree.NeoUser = "U1";
+            tree.RePaint(main);
+            Invoke(main, "enableMenuAndTool");
+            Ui.Field<ToolStripMenuItem>(main, "visibleFilterOnToolStripMenuItem").PerformClick();
+            Assert.Equal(new[] { "U1" }, Column(Log, "User"));
+            Ui.Field<ToolStripMenuItem>(main, "visibleFilterOffToolStripMenuItem").PerformClick();
+            Assert.True(Log.Rows.Count > 1);
+
+            // The filter window: without information and success entries nothing is left.
+            Ui.Field<ToolStripMenuItem>(main, "visibleFilterCustomizeToolStripMenuItem").PerformClick();
+            Form filter = Ui.Field<Form>(main, "_Filter");
+            foreach (string box in new[] { "chkOperationInfo", "chkExecuteSuccess" })
+            {
+                ((CheckBox)filter.Controls.Find(box, true)[0]).Checked = false;
+            }
+            ((Button)filter.Controls.Find("btnApply", true)[0]).PerformClick();
+            filter.Close();
+            Assert.Empty(Log.Rows.Cast<DataGridViewRow>());
+        }
+
+        [Fact]
+        public void SetBeginDateFromTheLogPaneMenu()
+        {
+            System.Threading.Thread.Sleep(1100);
+            Logging.Put(Logging.OperationStatusType.Information, "10201875");
+            Ui.Field<ToolStripMenuItem>(main, "visibleSortOrderDateDToolStripMenuItem").PerformClick();
+            Ui.Field<ToolStripMenuItem>(main, "visibleFilterCustomizeToolStripMenuItem").PerformClick();
+            int last = Log.Rows.Count - 1;
+            Log.Rows[last].Selected = true;
+            Invoke(main, "dgvOperation_CellMouseClick", Log, new DataGridViewCellMouseEventArgs(0, last, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+            Assert.True(Ui.Field<ToolStripMenuItem>(main, "paneSetBeginDateTimeToolStripMenuItem").Visible);
+            Ui.Field<ToolStripMenuItem>(main, "paneSetBeginDateTimeToolStripMenuItem").PerformClick();
+            Form filter = Ui.Field<Form>(main, "_Filter");
+            ((Button)filter.Controls.Find("btnApply", true)[0]).PerformClick();
+            filter.Close();
+            Assert.Equal(new[] { "10201875" }, Column(Log, "LogID"));
+        }
+
+        [Fact]
+        public void SchedulePaneShowsNextScheduleAndCancelsTheRowThroughWatch()
+        {
+            ScheduleTests.SetActive(true);
+            Assert.True(new Setting().SetSettingList(ScheduleTests.SettingList("Daily", "23:59", DateTime.Today.AddDays(-1), DateTime.Today.AddDays(30))));
+            NextList nextList = new NextList();
+            DataSet list = nextList.InitialNextList();
+            DateTime at = DateTime.Today.AddDays(1).AddHours(9);
+            list.Tables[0].Rows.Add("JXC", "F1", "U1", string.Empty, "S1", at, "Wait", "Daily", new DateTime(1900, 1, 1), DBNull.Value, string.Empty, new DateTime(1900, 1, 1));
+            Assert.True(nextList.SetNextList(list));
+            var pane = Ui.Field<DataGridView>(main, "dgvScheduleList");
+            Assert.True(Ui.Until(() => pane.Rows.Count == 1));
+            Invoke(main, "dgvScheduleList_CellMouseClick", pane, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Ui.Field<ToolStripMenuItem>(main, "schedulePaneCancelToolStripMenuItem").PerformClick();
+            Watch watch = new Watch();
+            DataSet changes = watch.InitialChangeList();
+            Assert.True(watch.GetChangeList(changes));
+            Assert.Equal("Cancel", changes.Tables[0].Rows.Cast<DataRow>().Single()["Status"]);
+        }
+
+        [Fact]
+        public void MaintenancePaneCancelsATroubledFile()
+        {
+            string folder = Path.Combine(GuiTests.Root, "Data", "JX");
+            Directory.CreateDirectory(folder);
+            new XDocument(new XElement("FileMaintenance", new XElement("File", new XElement("Status", "Trouble"), new XElement("User", "U1"),
+                new XElement("File", "F1"), new XElement("InputDataFileName", "in.dat"), new XElement("ReceiveDataFileName", "r.dat")))).Save(Path.Combine(folder, "Maintenance.xml"));
+            var pane = Ui.Field<DataGridView>(main, "dgvMaintenanse");
+            main.RepaintFileMaintenancePane();
+            Assert.Equal(1, pane.Rows.Count);
+            Invoke(main, "dgvMaintenanse_CellMouseClick", pane, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Assert.Empty(Ui.Answering(() => Ui.Field<ToolStripMenuItem>(main, "fileMaintenancePaneCancellToolStripMenuItem").PerformClick()));
+            Assert.Empty(XDocument.Load(Path.Combine(folder, "Maintenance.xml")).Root.Elements());
+            Assert.True(Ui.Until(() => pane.Rows.Count == 0));
+        }
+
+        [Fact]
+        public void ViewMenusSwitchToolbarTreeAndOpenTheScheduleList()
+        {
+            bool toolbar = Ui.Field<ToolStrip>(main, "toolStrip").Visible;
+            Ui.Field<ToolStripMenuItem>(main, "visibleToolBarTToolStripMenuItem").PerformClick();
+            Assert.NotEqual(toolbar, Ui.Field<ToolStrip>(main, "toolStrip").Visible);
+            Ui.Field<ToolStripMenuItem>(main, "visibleTreeFlowLToolStripMenuItem").PerformClick();
+            Assert.Equal(1, Ui.Field<TabControl>(main, "tabTree").SelectedIndex);
+            var opened = new System.Collections.Generic.List<string>();
+            Ui.Answering(() => { Ui.Field<ToolStripMenuItem>(main, "visibleScheduleListLToolStripMenuItem").PerformClick(); Ui.Until(() => opened.Count > 0); },
+                f => { if (f.GetType().Name != "frmScheduleList") return false; opened.Add(f.Name); f.Close(); return true; });
+            Assert.Single(opened);
+        }
+
+        [Fact]
+        public void SettingsSaveVersionLicenceAndHelp()
+        {
+            var opened = new System.Collections.Generic.List<string>();
+            Ui.Answering(() => Ui.Field<ToolStripMenuItem>(main, "settingsSettingsSToolStripMenuItem").PerformClick(), f =>
+            {
+                ((NumericUpDown)f.Controls.Find("numLogStoragePeriod", true)[0]).Value = 30;
+                ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick();
+                return true;
+            });
+            Assert.Equal("30", Common.GetSystemSettings("LogStoragePeriod"));
+            Func<Form, bool> close = f => { opened.Add(f.GetType().Name + ":" + string.Join(",", f.Controls.OfType<ListView>().SelectMany(l => l.Items.Cast<ListViewItem>()).Select(i => i.SubItems[1].Text).Distinct())); f.Close(); return true; };
+            foreach (string item in new[] { "helpVersionVToolStripMenuItem", "helpLicenseLToolStripMenuItem" })
+            {
+                Ui.Answering(() => Ui.Field<ToolStripMenuItem>(main, item).PerformClick(), close);
+            }
+            Assert.Equal("frmVersion:", opened[0]);
+            Assert.StartsWith("frmLicense:", opened[1]);
+            Assert.NotEqual("frmLicense:", opened[1]);
+            // The help file (NeoHelp.chm) is another program's; asking for it leaves the window up.
+            Ui.Field<ToolStripMenuItem>(main, "helpOnlineHelpOToolStripMenuItem").PerformClick();
+            Application.DoEvents();
+            Assert.False(main.IsDisposed);
+        }
+    }
+}
