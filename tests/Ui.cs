@@ -13,9 +13,10 @@ namespace Privano.Neo.Tests
     {
         /// <summary>
         /// Runs the action; meanwhile each open form that the handler returns true for is handed to it
-        /// once (forms open before are left alone), and every message box is closed. Gives the texts of the message boxes.
+        /// once (forms open before are left alone), and every message box is closed, or answered with the answer given.
+        /// Gives the texts of the message boxes.
         /// </summary>
-        internal static List<string> Answering(Action action, Func<Form, bool> handler = null)
+        internal static List<string> Answering(Action action, Func<Form, bool> handler = null, DialogResult answer = DialogResult.None)
         {
             List<string> texts = new List<string>();
             HashSet<Form> handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -27,7 +28,14 @@ namespace Privano.Neo.Tests
                     if (form.GetType().Name == "MessageBoxForm")
                     {
                         texts.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
-                        form.Close();
+                        if (answer == DialogResult.None)
+                        {
+                            form.Close();
+                        }
+                        else
+                        {
+                            form.DialogResult = answer;
+                        }
                     }
                     else if (handler != null && form.Visible && !handled.Contains(form) && handler(form))
                     {
