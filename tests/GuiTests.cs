@@ -82,7 +82,7 @@ namespace Privano.Neo.Tests
             {
                 while (!process.WaitForExit(1000))
                 {
-                    Process.Start("xdotool", "search --name Neo.exe key Return").WaitForExit();
+                    Process.Start(new ProcessStartInfo("xdotool", "search --name Neo.exe windowfocus key Return") { UseShellExecute = false, RedirectStandardError = true }).WaitForExit();
                 }
                 return process.ExitCode;
             }

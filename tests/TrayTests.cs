@@ -92,23 +92,15 @@ namespace Privano.Neo.Tests
         [Fact]
         public void SecondStartLogsAndEnds()
         {
-            // The first tray holds the mutex named by the licence key (empty) and NeoAutoOperation.
-            using (ManualResetEvent held = new ManualResetEvent(false), release = new ManualResetEvent(false))
+            // The first tray holds the mutex named by the licence key (empty) and NeoAutoOperation; here the test
+            // thread holds it, and the second start runs on another thread.
+            using (Mutex mutex = new Mutex(false, @"Global\NeoAutoOperation"))
             {
-                Thread first = new Thread(() =>
-                {
-                    using (Mutex mutex = new Mutex(true, @"Global\NeoAutoOperation"))
-                    {
-                        held.Set();
-                        release.WaitOne();
-                        mutex.ReleaseMutex();
-                    }
-                });
-                first.Start();
-                held.WaitOne();
-                typeof(frmTaskTray).Assembly.GetType("Privano.Neo.AutoOperation.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-                release.Set();
-                first.Join();
+                Assert.True(mutex.WaitOne(0));
+                Thread second = new Thread(() => typeof(frmTaskTray).Assembly.GetType("Privano.Neo.AutoOperation.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+                second.Start();
+                second.Join();
+                mutex.ReleaseMutex();
             }
             Assert.Single(ScheduleTests.LogsWithID("30001206"));
         }

@@ -1,0 +1,207 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Privano.Neo.Gui;
+using Xunit;
+
+namespace Privano.Neo.Tests
+{
+    /// <summary>
+    /// Flows, their schedules and file monitors, runs and the notification service, from the flow tree behind
+    /// the key check (the menus are off under the refusing licence stand-in, so the methods behind them run).
+    /// </summary>
+    public class FlowTests : IDisposable
+    {
+        private readonly frmMain main;
+        private readonly UI.NeoTreeAfp tree;
+
+        public FlowTests()
+        {
+            GuiTests.Clean();
+            GuiTests.WriteUser("JX", "U1", "Send:F1");
+            ScheduleTests.WriteFlowIndex(new[] { "FL1", "U1", "WithSendingTransmission" });
+            main = GuiTests.OpenMain();
+            tree = Ui.Field<UI.NeoTreeAfp>(main, "neoTreeAfp");
+            Ui.Field<ToolStripMenuItem>(main, "visibleTreeFlowLToolStripMenuItem").PerformClick();
+        }
+
+        public void Dispose()
+        {
+            main.Close();
+            GuiTests.Clean();
+        }
+
+        private static object Invoke(object target, string method, params object[] arguments)
+        {
+            return target.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).Single(m => m.Name == method && m.GetParameters().Length == arguments.Length).Invoke(target, arguments);
+        }
+
+        private System.Collections.Generic.IEnumerable<TreeNode> AllNodes()
+        {
+            Func<TreeNode, System.Collections.Generic.IEnumerable<TreeNode>> all = null;
+            all = n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>().SelectMany(all));
+            return tree.Nodes.Cast<TreeNode>().SelectMany(all);
+        }
+
+        private void Select(string text)
+        {
+            TreeNode node = AllNodes().First(n => n.Text == text);
+            typeof(UI.NeoTree).GetMethod("select", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { node });
+            tree.SelectedNode = node;
+        }
+
+        /// <summary>
+        /// Runs the job; its dialog gets the values and OK after the handler returns. Gives the messages shown.
+        /// </summary>
+        private static System.Collections.Generic.List<string> Dialog(Action job, params string[] fields)
+        {
+            return Ui.Answering(job, f =>
+            {
+                for (int i = 0; i < fields.Length; i += 2)
+                {
+                    Control control = f.Controls.Find(fields[i], true)[0];
+                    if (control is ComboBox)
+                    {
+                        ((ComboBox)control).SelectedItem = fields[i + 1];
+                    }
+                    else
+                    {
+                        control.Text = fields[i + 1];
+                    }
+                }
+                f.BeginInvoke(new Action(() =>
+                {
+                    ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick();
+                    if (f.Visible)
+                    {
+                        f.Close();
+                    }
+                }));
+                return true;
+            });
+        }
+
+        private static XElement Flow(string name)
+        {
+            return new Privano.Neo.Afp.Biz.ApplicationFlowBiz().Find(name);
+        }
+
+        [Fact]
+        public void FlowNewEditCopyAndDelete()
+        {
+            Select("PRIVANO Lite Neo");
+            Dialog(() => Invoke(main, "fileNew", Common.IconType.Root), "txtName", "FL2", "txtUser", "U1", "cmbType", "WithReceivingTransmission", "cmbProtocol", "JXC");
+            Assert.Equal("WithReceivingTransmission", (string)Flow("FL2").Element("Type"));
+            Assert.Equal("FL2", tree.SelectedNode.Text);
+            Dialog(() => Invoke(main, "editSettings"), "cmbType", "ReceiveAndBox");
+            Assert.Equal("ReceiveAndBox", (string)Flow("FL2").Element("Type"));
+            Dialog(() => Invoke(main, "editCopy"), "txtName", "FL3");
+            Assert.Equal("ReceiveAndBox", (string)Flow("FL3").Element("Type"));
+            Select("FL3");
+            Ui.Answering(() => Invoke(main, "editDelete"), null, DialogResult.Yes);
+            Assert.Null(Flow("FL3"));
+            Assert.DoesNotContain(AllNodes(), n => n.Text == "FL3");
+            // A name already taken is refused.
+            Select("PRIVANO Lite Neo");
+            Assert.Single(Dialog(() => Invoke(main, "fileNew", Common.IconType.Root), "txtName", "FL1"));
+        }
+
+        [Fact]
+        public void FileMonitorNewEditAndDeleteUnderTheFlow()
+        {
+            Select("FL1");
+            Dialog(() => Invoke(main, "fileNew", Common.IconType.FileMonitor), "txtName", "M1", "txtFolder", "/tmp/in", "txtPeriod", "3", "cmbAction", "Backup");
+            XElement monitor = new Privano.Neo.FileMonitor.Biz.Setting().Find("M1");
+            Assert.Equal(new[] { "/tmp/in", "3", "Backup", "U1", "FL1" }, new[] { "Folder", "Period", "Action", "User", "Flow" }.Select(e => (string)monitor.Element(e)));
+            Assert.Equal("M1", tree.SelectedNode.Text);
+            Assert.Equal("FL1", tree.SelectedNode.Parent.Text);
+            Dialog(() => Invoke(main, "editSettings"), "txtPeriod", "5");
+            Assert.Equal("5", (string)new Privano.Neo.FileMonitor.Biz.Setting().Find("M1").Element("Period"));
+            // A period that is no number is refused.
+            Assert.Single(Dialog(() => Invoke(main, "editSettings"), "txtPeriod", "x"));
+            Ui.Answering(() => Invoke(main, "editDelete"), null, DialogResult.Yes);
+            Assert.Null(new Privano.Neo.FileMonitor.Biz.Setting().Find("M1"));
+        }
+
+        [Fact]
+        public void NewScheduleOpensTheScheduleDialogForTheFlow()
+        {
+            Select("FL1");
+            Form dialog = null;
+            Ui.Answering(() => Invoke(main, "fileNew", Common.IconType.Schedule), f => { dialog = f; f.Close(); return true; });
+            Assert.IsType<Privano.Neo.Schedule.UI.frmScheduleSettings>(dialog);
+            Assert.Equal("FL1", ((Privano.Neo.Schedule.UI.frmScheduleSettings)dialog).Flow);
+        }
+
+        [Fact]
+        public void ExecuteAndReExecuteAFlowStartTheFlowRunner()
+        {
+            File.Delete(ScheduleTests.ArgsFile);
+            Select("FL1");
+            Invoke(main, "connectionOrFlowExecute");
+            Assert.True(Ui.Until(() => File.Exists(ScheduleTests.ArgsFile)));
+            Assert.Equal("-Starter\tgui\t-Flow\tFL1\t-Mode\tstate", File.ReadAllText(ScheduleTests.ArgsFile).Trim());
+
+            // The last run succeeded: nothing to re-run.
+            string[] messages = Ui.Answering(() => Invoke(main, "neoTreeAfp_MenuReExecuteClick", tree, EventArgs.Empty)).ToArray();
+            Assert.Single(messages);
+            Assert.Single(ScheduleTests.LogsWithID("10201875"));
+
+            // A failed run with its execution log is run again.
+            string relation = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff");
+            Directory.CreateDirectory(Path.Combine(GuiTests.Root, "History"));
+            new XDocument(new XElement("RecentResult", new XElement("Result", new XElement("Name", "FL1"), new XElement("ExitCode", "1"), new XElement("RelationID", relation))))
+                .Save(ResultStatus.FilePath);
+            new XDocument(new XElement("ExecuteLog", new XElement("Log", new XElement("LogDateTime", relation), new XElement("Status", "Failure"), new XElement("RelationID", relation),
+                new XElement("Extend1", "F1"), new XElement("Extend2", "-Flow FL1 -User U1"))))
+                .Save(Path.Combine(GuiTests.Root, "Log", "Execute", DateTime.Now.ToString("yyyyMMdd") + ".xml"));
+            File.Delete(ScheduleTests.ArgsFile);
+            Ui.Answering(() => Invoke(main, "neoTreeAfp_MenuReExecuteClick", tree, EventArgs.Empty));
+            Assert.True(Ui.Until(() => File.Exists(ScheduleTests.ArgsFile)));
+            Assert.StartsWith("-Starter\tguir\t", File.ReadAllText(ScheduleTests.ArgsFile));
+        }
+
+        [Fact]
+        public void ReExecuteAZenginRunFromTheLogPaneStartsTheClient()
+        {
+            new XDocument(new XElement("Config", new XElement("User", new XElement("Name", "Z1")), new XElement("FileType", new XElement("ZenginFileType",
+                new XElement("File", "R1"), new XElement("SendOrReceive", "Receive"), new XElement("IsCycleControl", "true"))))).Save(Path.Combine(GuiTests.Root, "Settings", "ZGN", "Z1.xml"));
+            foreach (var field in new[] { Tuple.Create("_RowExtend1", "ZGN,1,data.dat"), Tuple.Create("_RowExtend2", "-CycleNo 2 -User Z1 -File R1 -SendOrReceive Receive"), Tuple.Create("_RowTransaction", "Schedule") })
+            {
+                typeof(frmMain).GetField(field.Item1, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, field.Item2);
+            }
+            string args = Path.Combine(GuiTests.Root, "NeoZgnClient.args");
+            File.Delete(args);
+            Dialog(() => Invoke(main, "paneReExecuteToolStripMenuItem_Click", main, EventArgs.Empty));
+            Assert.True(Ui.Until(() => File.Exists(args)));
+            Assert.Equal("-Starter\tguir\t-User\tZ1\t-File\tR1\t-SendOrReceive\tReReceive\t-DataFile\tdata.dat\t-CycleNo\t2", File.ReadAllText(args).Trim());
+        }
+
+        [Fact]
+        public void ToolDataCollectsSettingsAndLogs()
+        {
+            string folder = Path.Combine(GuiTests.Root, "Data");
+            Directory.CreateDirectory(folder);
+            Form dialog = null;
+            Dialog(() => Ui.Field<ToolStripMenuItem>(main, "toolDataDToolStripMenuItem").PerformClick(), "txtFolder", folder);
+            string zip = Directory.GetFiles(folder, "NeoData_*.zip").Single();
+            using (var archive = System.IO.Compression.ZipFile.OpenRead(zip))
+            {
+                Assert.Contains(archive.Entries, e => e.FullName == "Settings/JX/U1.xml");
+            }
+        }
+
+        [Fact]
+        public void NotificationServiceRepaintsTheFlowTree()
+        {
+            // Mono has no named-pipe transport, so the service that wcfStart hosts is called directly.
+            ScheduleTests.WriteFlowIndex(new[] { "FL1", "U1", "WithSendingTransmission" }, new[] { "FL9", "U1", "WithoutTransmission" });
+            IWcfService service = new WcfService();
+            service.RePaintAfpTree(new AfpTreeData { Protocol = "JXC", User = "U1", Flow = "FL9" });
+            Assert.True(Ui.Until(() => tree.SelectedNode != null && tree.SelectedNode.Text == "FL9"));
+        }
+    }
+}
