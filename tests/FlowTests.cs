@@ -127,13 +127,25 @@ namespace Privano.Neo.Tests
         }
 
         [Fact]
-        public void NewScheduleOpensTheScheduleDialogForTheFlow()
+        public void ScheduleNewAndEditOpenTheScheduleDialogAndDeleteIsRefusedByTheLicenceCheck()
         {
             Select("FL1");
             Form dialog = null;
             Ui.Answering(() => Invoke(main, "fileNew", Common.IconType.Schedule), f => { dialog = f; f.Close(); return true; });
-            Assert.IsType<Privano.Neo.Schedule.UI.frmScheduleSettings>(dialog);
-            Assert.Equal("FL1", ((Privano.Neo.Schedule.UI.frmScheduleSettings)dialog).Flow);
+            Assert.Equal("FL1", Assert.IsType<Privano.Neo.Schedule.UI.frmScheduleSettings>(dialog).Flow);
+
+            // A schedule of the flow (Settings\Schedule\Setting.xml) shows under it and opens for editing.
+            System.Data.DataSet settings = ScheduleTests.SettingList("Daily", "09:00", DateTime.Today, DateTime.Today.AddDays(30));
+            settings.Tables[0].Rows[0]["Flow"] = "FL1";
+            Assert.True(new Privano.Neo.Schedule.Biz.Setting().SetSettingList(settings));
+            Invoke(main, "readSettings");
+            tree.RePaint(main);
+            Select("S1");
+            Ui.Answering(() => Invoke(main, "editSettings"), f => { dialog = f; f.Close(); return true; });
+            Assert.Equal("S1", ((Privano.Neo.Schedule.UI.frmScheduleSettings)dialog).Schedule);
+            // Delete goes through Watch.DeleteSetting, which reads the schedules behind the licence check.
+            Ui.Answering(() => Invoke(main, "editDelete"), null, DialogResult.Yes);
+            Assert.Contains(AllNodes(), n => n.Text == "S1");
         }
 
         [Fact]
