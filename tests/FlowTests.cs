@@ -154,8 +154,7 @@ namespace Privano.Neo.Tests
             File.Delete(ScheduleTests.ArgsFile);
             Select("FL1");
             Invoke(main, "connectionOrFlowExecute");
-            Assert.True(Ui.Until(() => File.Exists(ScheduleTests.ArgsFile)));
-            Assert.Equal("-Starter\tgui\t-Flow\tFL1\t-Mode\tstate", File.ReadAllText(ScheduleTests.ArgsFile).Trim());
+            Assert.Equal("-Starter\tgui\t-Flow\tFL1\t-Mode\tstate", Ui.ArgsOf(ScheduleTests.ArgsFile));
 
             // The last run succeeded: nothing to re-run.
             string[] messages = Ui.Answering(() => Invoke(main, "neoTreeAfp_MenuReExecuteClick", tree, EventArgs.Empty)).ToArray();
@@ -172,8 +171,7 @@ namespace Privano.Neo.Tests
                 .Save(Path.Combine(GuiTests.Root, "Log", "Execute", DateTime.Now.ToString("yyyyMMdd") + ".xml"));
             File.Delete(ScheduleTests.ArgsFile);
             Ui.Answering(() => Invoke(main, "neoTreeAfp_MenuReExecuteClick", tree, EventArgs.Empty));
-            Assert.True(Ui.Until(() => File.Exists(ScheduleTests.ArgsFile)));
-            Assert.StartsWith("-Starter\tguir\t", File.ReadAllText(ScheduleTests.ArgsFile));
+            Assert.StartsWith("-Starter\tguir\t", Ui.ArgsOf(ScheduleTests.ArgsFile));
         }
 
         [Fact]
@@ -188,8 +186,7 @@ namespace Privano.Neo.Tests
             string args = Path.Combine(GuiTests.Root, "NeoZgnClient.args");
             File.Delete(args);
             Dialog(() => Invoke(main, "paneReExecuteToolStripMenuItem_Click", main, EventArgs.Empty));
-            Assert.True(Ui.Until(() => File.Exists(args)));
-            Assert.Equal("-Starter\tguir\t-User\tZ1\t-File\tR1\t-SendOrReceive\tReReceive\t-DataFile\tdata.dat\t-CycleNo\t2", File.ReadAllText(args).Trim());
+            Assert.Equal("-Starter\tguir\t-User\tZ1\t-File\tR1\t-SendOrReceive\tReReceive\t-DataFile\tdata.dat\t-CycleNo\t2", Ui.ArgsOf(args));
         }
 
         [Fact]

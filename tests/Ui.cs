@@ -78,6 +78,15 @@ namespace Privano.Neo.Tests
         }
 
         /// <summary>
+        /// The arguments that a stand-in program (NeoAfp.exe and its copies) wrote to its .args file, once a whole line is there.
+        /// </summary>
+        internal static string ArgsOf(string file)
+        {
+            Until(() => System.IO.File.Exists(file) && System.IO.File.ReadAllText(file).EndsWith(Environment.NewLine));
+            return System.IO.File.ReadAllText(file).Trim();
+        }
+
+        /// <summary>
         /// Shows the form without blocking and lets its Load run.
         /// </summary>
         internal static T Shown<T>(T form) where T : Form

@@ -163,8 +163,7 @@ namespace Privano.Neo.Tests
             File.Delete(args);
             Select("F1");
             Invoke(main, "connectionExecute");
-            Assert.True(Ui.Until(() => File.Exists(args)));
-            Assert.Equal("-Starter\tgui\t-User\tU1\t-File\tF1", File.ReadAllText(args).Trim());
+            Assert.Equal("-Starter\tgui\t-User\tU1\t-File\tF1", Ui.ArgsOf(args));
         }
     }
 }

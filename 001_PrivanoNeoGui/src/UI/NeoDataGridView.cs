@@ -22,24 +22,6 @@ namespace Privano.Neo.UI
         /// </summary>
         public int VerticalSchroolBarWidth { get; set; }
 
-        /// <summary>
-        /// 行数。0 は行を消すだけ(Mono の DataGridView は 0 で列まで消す)
-        /// </summary>
-        public new int RowCount
-        {
-            get { return base.RowCount; }
-            set
-            {
-                if (value == 0)
-                {
-                    Rows.Clear();
-                }
-                else
-                {
-                    base.RowCount = value;
-                }
-            }
-        }
     }
 
     /// <summary>
