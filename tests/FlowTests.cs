@@ -34,56 +34,6 @@ namespace Privano.Neo.Tests
             GuiTests.Clean();
         }
 
-        private static object Invoke(object target, string method, params object[] arguments)
-        {
-            return target.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).Single(m => m.Name == method && m.GetParameters().Length == arguments.Length).Invoke(target, arguments);
-        }
-
-        private System.Collections.Generic.IEnumerable<TreeNode> AllNodes()
-        {
-            Func<TreeNode, System.Collections.Generic.IEnumerable<TreeNode>> all = null;
-            all = n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>().SelectMany(all));
-            return tree.Nodes.Cast<TreeNode>().SelectMany(all);
-        }
-
-        private void Select(string text)
-        {
-            TreeNode node = AllNodes().First(n => n.Text == text);
-            typeof(UI.NeoTree).GetMethod("select", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { node });
-            tree.SelectedNode = node;
-        }
-
-        /// <summary>
-        /// Runs the job; its dialog gets the values and OK after the handler returns. Gives the messages shown.
-        /// </summary>
-        private static System.Collections.Generic.List<string> Dialog(Action job, params string[] fields)
-        {
-            return Ui.Answering(job, f =>
-            {
-                for (int i = 0; i < fields.Length; i += 2)
-                {
-                    Control control = f.Controls.Find(fields[i], true)[0];
-                    if (control is ComboBox)
-                    {
-                        ((ComboBox)control).SelectedItem = fields[i + 1];
-                    }
-                    else
-                    {
-                        control.Text = fields[i + 1];
-                    }
-                }
-                f.BeginInvoke(new Action(() =>
-                {
-                    ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick();
-                    if (f.Visible)
-                    {
-                        f.Close();
-                    }
-                }));
-                return true;
-            });
-        }
-
         private static XElement Flow(string name)
         {
             return new Privano.Neo.Afp.Biz.ApplicationFlowBiz().Find(name);
@@ -92,72 +42,72 @@ namespace Privano.Neo.Tests
         [Fact]
         public void FlowNewEditCopyAndDelete()
         {
-            Select("PRIVANO Lite Neo");
-            Dialog(() => Invoke(main, "fileNew", Common.IconType.Root), "txtName", "FL2", "txtUser", "U1", "cmbType", "WithReceivingTransmission", "cmbProtocol", "JXC");
+            Ui.Select(tree, "PRIVANO Lite Neo");
+            Ui.Dialog(() => Ui.Invoke(main, "fileNew", Common.IconType.Root), "txtName", "FL2", "txtUser", "U1", "cmbType", "WithReceivingTransmission", "cmbProtocol", "JXC");
             Assert.Equal("WithReceivingTransmission", (string)Flow("FL2").Element("Type"));
             Assert.Equal("FL2", tree.SelectedNode.Text);
-            Dialog(() => Invoke(main, "editSettings"), "cmbType", "ReceiveAndBox");
+            Ui.Dialog(() => Ui.Invoke(main, "editSettings"), "cmbType", "ReceiveAndBox");
             Assert.Equal("ReceiveAndBox", (string)Flow("FL2").Element("Type"));
-            Dialog(() => Invoke(main, "editCopy"), "txtName", "FL3");
+            Ui.Dialog(() => Ui.Invoke(main, "editCopy"), "txtName", "FL3");
             Assert.Equal("ReceiveAndBox", (string)Flow("FL3").Element("Type"));
-            Select("FL3");
-            Ui.Answering(() => Invoke(main, "editDelete"), null, DialogResult.Yes);
+            Ui.Select(tree, "FL3");
+            Ui.Answering(() => Ui.Invoke(main, "editDelete"), null, DialogResult.Yes);
             Assert.Null(Flow("FL3"));
-            Assert.DoesNotContain(AllNodes(), n => n.Text == "FL3");
+            Assert.DoesNotContain(Ui.Nodes(tree), n => n.Text == "FL3");
             // A name already taken is refused.
-            Select("PRIVANO Lite Neo");
-            Assert.Single(Dialog(() => Invoke(main, "fileNew", Common.IconType.Root), "txtName", "FL1"));
+            Ui.Select(tree, "PRIVANO Lite Neo");
+            Assert.Single(Ui.Dialog(() => Ui.Invoke(main, "fileNew", Common.IconType.Root), "txtName", "FL1"));
         }
 
         [Fact]
         public void FileMonitorNewEditAndDeleteUnderTheFlow()
         {
-            Select("FL1");
-            Dialog(() => Invoke(main, "fileNew", Common.IconType.FileMonitor), "txtName", "M1", "txtFolder", "/tmp/in", "txtPeriod", "3", "cmbAction", "Backup");
+            Ui.Select(tree, "FL1");
+            Ui.Dialog(() => Ui.Invoke(main, "fileNew", Common.IconType.FileMonitor), "txtName", "M1", "txtFolder", "/tmp/in", "txtPeriod", "3", "cmbAction", "Backup");
             XElement monitor = new Privano.Neo.FileMonitor.Biz.Setting().Find("M1");
             Assert.Equal(new[] { "/tmp/in", "3", "Backup", "U1", "FL1" }, new[] { "Folder", "Period", "Action", "User", "Flow" }.Select(e => (string)monitor.Element(e)));
             Assert.Equal("M1", tree.SelectedNode.Text);
             Assert.Equal("FL1", tree.SelectedNode.Parent.Text);
-            Dialog(() => Invoke(main, "editSettings"), "txtPeriod", "5");
+            Ui.Dialog(() => Ui.Invoke(main, "editSettings"), "txtPeriod", "5");
             Assert.Equal("5", (string)new Privano.Neo.FileMonitor.Biz.Setting().Find("M1").Element("Period"));
             // A period that is no number is refused.
-            Assert.Single(Dialog(() => Invoke(main, "editSettings"), "txtPeriod", "x"));
-            Ui.Answering(() => Invoke(main, "editDelete"), null, DialogResult.Yes);
+            Assert.Single(Ui.Dialog(() => Ui.Invoke(main, "editSettings"), "txtPeriod", "x"));
+            Ui.Answering(() => Ui.Invoke(main, "editDelete"), null, DialogResult.Yes);
             Assert.Null(new Privano.Neo.FileMonitor.Biz.Setting().Find("M1"));
         }
 
         [Fact]
         public void ScheduleNewAndEditOpenTheScheduleDialogAndDeleteIsRefusedByTheLicenceCheck()
         {
-            Select("FL1");
+            Ui.Select(tree, "FL1");
             Form dialog = null;
-            Ui.Answering(() => Invoke(main, "fileNew", Common.IconType.Schedule), f => { dialog = f; f.Close(); return true; });
+            Ui.Answering(() => Ui.Invoke(main, "fileNew", Common.IconType.Schedule), f => { dialog = f; f.Close(); return true; });
             Assert.Equal("FL1", Assert.IsType<Privano.Neo.Schedule.UI.frmScheduleSettings>(dialog).Flow);
 
             // A schedule of the flow (Settings\Schedule\Setting.xml) shows under it and opens for editing.
             System.Data.DataSet settings = ScheduleTests.SettingList("Daily", "09:00", DateTime.Today, DateTime.Today.AddDays(30));
             settings.Tables[0].Rows[0]["Flow"] = "FL1";
             Assert.True(new Privano.Neo.Schedule.Biz.Setting().SetSettingList(settings));
-            Invoke(main, "readSettings");
+            Ui.Invoke(main, "readSettings");
             tree.RePaint(main);
-            Select("S1");
-            Ui.Answering(() => Invoke(main, "editSettings"), f => { dialog = f; f.Close(); return true; });
+            Ui.Select(tree, "S1");
+            Ui.Answering(() => Ui.Invoke(main, "editSettings"), f => { dialog = f; f.Close(); return true; });
             Assert.Equal("S1", ((Privano.Neo.Schedule.UI.frmScheduleSettings)dialog).Schedule);
             // Delete goes through Watch.DeleteSetting, which reads the schedules behind the licence check.
-            Ui.Answering(() => Invoke(main, "editDelete"), null, DialogResult.Yes);
-            Assert.Contains(AllNodes(), n => n.Text == "S1");
+            Ui.Answering(() => Ui.Invoke(main, "editDelete"), null, DialogResult.Yes);
+            Assert.Contains(Ui.Nodes(tree), n => n.Text == "S1");
         }
 
         [Fact]
         public void ExecuteAndReExecuteAFlowStartTheFlowRunner()
         {
             File.Delete(ScheduleTests.ArgsFile);
-            Select("FL1");
-            Invoke(main, "connectionOrFlowExecute");
+            Ui.Select(tree, "FL1");
+            Ui.Invoke(main, "connectionOrFlowExecute");
             Assert.Equal("-Starter\tgui\t-Flow\tFL1\t-Mode\tstate", Ui.ArgsOf(ScheduleTests.ArgsFile));
 
             // The last run succeeded: nothing to re-run.
-            string[] messages = Ui.Answering(() => Invoke(main, "neoTreeAfp_MenuReExecuteClick", tree, EventArgs.Empty)).ToArray();
+            string[] messages = Ui.Answering(() => Ui.Invoke(main, "neoTreeAfp_MenuReExecuteClick", tree, EventArgs.Empty)).ToArray();
             Assert.Single(messages);
             Assert.Single(ScheduleTests.LogsWithID("10201875"));
 
@@ -170,7 +120,7 @@ namespace Privano.Neo.Tests
                 new XElement("Extend1", "F1"), new XElement("Extend2", "-Flow FL1 -User U1"))))
                 .Save(Path.Combine(GuiTests.Root, "Log", "Execute", DateTime.Now.ToString("yyyyMMdd") + ".xml"));
             File.Delete(ScheduleTests.ArgsFile);
-            Ui.Answering(() => Invoke(main, "neoTreeAfp_MenuReExecuteClick", tree, EventArgs.Empty));
+            Ui.Answering(() => Ui.Invoke(main, "neoTreeAfp_MenuReExecuteClick", tree, EventArgs.Empty));
             Assert.StartsWith("-Starter\tguir\t", Ui.ArgsOf(ScheduleTests.ArgsFile));
         }
 
@@ -185,7 +135,7 @@ namespace Privano.Neo.Tests
             }
             string args = Path.Combine(GuiTests.Root, "NeoZgnClient.args");
             File.Delete(args);
-            Dialog(() => Invoke(main, "paneReExecuteToolStripMenuItem_Click", main, EventArgs.Empty));
+            Ui.Dialog(() => Ui.Invoke(main, "paneReExecuteToolStripMenuItem_Click", main, EventArgs.Empty));
             Assert.Equal("-Starter\tguir\t-User\tZ1\t-File\tR1\t-SendOrReceive\tReReceive\t-DataFile\tdata.dat\t-CycleNo\t2", Ui.ArgsOf(args));
         }
 
@@ -195,7 +145,7 @@ namespace Privano.Neo.Tests
             string folder = Path.Combine(GuiTests.Root, "Data");
             Directory.CreateDirectory(folder);
             Form dialog = null;
-            Dialog(() => Ui.Field<ToolStripMenuItem>(main, "toolDataDToolStripMenuItem").PerformClick(), "txtFolder", folder);
+            Ui.Dialog(() => Ui.Field<ToolStripMenuItem>(main, "toolDataDToolStripMenuItem").PerformClick(), "txtFolder", folder);
             string zip = Directory.GetFiles(folder, "NeoData_*.zip").Single();
             using (var archive = System.IO.Compression.ZipFile.OpenRead(zip))
             {

@@ -31,11 +31,6 @@ namespace Privano.Neo.Tests
             GuiTests.Clean();
         }
 
-        private static void Invoke(object target, string method, params object[] arguments)
-        {
-            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, arguments);
-        }
-
         private static string[] Column(DataGridView grid, string column)
         {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
@@ -86,8 +81,8 @@ namespace Privano.Neo.Tests
             foreach (int row in new[] { 0, Log.Rows.Count - 1 })
             {
                 Log.Rows[row].Selected = true;
-                Invoke(main, "dgvOperation_CellMouseClick", Log, new DataGridViewCellMouseEventArgs(0, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
-                Ui.Answering(() => Invoke(main, "dgvOperation_CellDoubleClick", Log, new DataGridViewCellEventArgs(0, row)), f => { opened.Add(f.GetType().Name); f.Close(); return true; });
+                Ui.Invoke(main, "dgvOperation_CellMouseClick", Log, new DataGridViewCellMouseEventArgs(0, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Ui.Answering(() => Ui.Invoke(main, "dgvOperation_CellDoubleClick", Log, new DataGridViewCellEventArgs(0, row)), f => { opened.Add(f.GetType().Name); f.Close(); return true; });
             }
             Assert.Equal(new[] { "frmOperationLogViewer", "frmLogDetail" }, opened.OrderByDescending(n => n));
         }
@@ -99,11 +94,11 @@ namespace Privano.Neo.Tests
             WriteExecuteLog("U1", "Success");
             Ui.Field<ToolStripMenuItem>(main, "visibleTreeUserUToolStripMenuItem").PerformClick();
             var tree = Ui.Field<UI.NeoTreeUser>(main, "neoTreeUser");
-            Invoke(main, "readSettings");
+            Ui.Invoke(main, "readSettings");
             tree.DstUser = Ui.Field<DataSet>(main, "_DsUser");
             tree.NeoUser = "U1";
             tree.RePaint(main);
-            Invoke(main, "enableMenuAndTool");
+            Ui.Invoke(main, "enableMenuAndTool");
             Ui.Field<ToolStripMenuItem>(main, "visibleFilterOnToolStripMenuItem").PerformClick();
             Assert.Equal(new[] { "U1" }, Column(Log, "User"));
             Ui.Field<ToolStripMenuItem>(main, "visibleFilterOffToolStripMenuItem").PerformClick();
@@ -130,7 +125,7 @@ namespace Privano.Neo.Tests
             Ui.Field<ToolStripMenuItem>(main, "visibleFilterCustomizeToolStripMenuItem").PerformClick();
             int last = Log.Rows.Count - 1;
             Log.Rows[last].Selected = true;
-            Invoke(main, "dgvOperation_CellMouseClick", Log, new DataGridViewCellMouseEventArgs(0, last, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+            Ui.Invoke(main, "dgvOperation_CellMouseClick", Log, new DataGridViewCellMouseEventArgs(0, last, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
             Assert.True(Ui.Field<ToolStripMenuItem>(main, "paneSetBeginDateTimeToolStripMenuItem").Visible);
             Ui.Field<ToolStripMenuItem>(main, "paneSetBeginDateTimeToolStripMenuItem").PerformClick();
             Form filter = Ui.Field<Form>(main, "_Filter");
@@ -151,7 +146,7 @@ namespace Privano.Neo.Tests
             Assert.True(nextList.SetNextList(list));
             var pane = Ui.Field<DataGridView>(main, "dgvScheduleList");
             Assert.True(Ui.Until(() => pane.Rows.Count == 1));
-            Invoke(main, "dgvScheduleList_CellMouseClick", pane, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Ui.Invoke(main, "dgvScheduleList_CellMouseClick", pane, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             Ui.Field<ToolStripMenuItem>(main, "schedulePaneCancelToolStripMenuItem").PerformClick();
             Watch watch = new Watch();
             DataSet changes = watch.InitialChangeList();
@@ -169,7 +164,7 @@ namespace Privano.Neo.Tests
             var pane = Ui.Field<DataGridView>(main, "dgvMaintenanse");
             main.RepaintFileMaintenancePane();
             Assert.Equal(1, pane.Rows.Count);
-            Invoke(main, "dgvMaintenanse_CellMouseClick", pane, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Ui.Invoke(main, "dgvMaintenanse_CellMouseClick", pane, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             Assert.Empty(Ui.Answering(() => Ui.Field<ToolStripMenuItem>(main, "fileMaintenancePaneCancellToolStripMenuItem").PerformClick()));
             Assert.Empty(XDocument.Load(Path.Combine(folder, "Maintenance.xml")).Root.Elements());
             Assert.True(Ui.Until(() => pane.Rows.Count == 0));

@@ -64,6 +64,70 @@ namespace Privano.Neo.Tests
         }
 
         /// <summary>
+        /// Calls a private method of the target, chosen by name and number of arguments.
+        /// </summary>
+        internal static object Invoke(object target, string method, params object[] arguments)
+        {
+            return target.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance).Single(m => m.Name == method && m.GetParameters().Length == arguments.Length).Invoke(target, arguments);
+        }
+
+        /// <summary>
+        /// All nodes of a main-window tree.
+        /// </summary>
+        internal static IEnumerable<TreeNode> Nodes(UI.NeoTree tree)
+        {
+            Func<TreeNode, IEnumerable<TreeNode>> all = null;
+            all = n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>().SelectMany(all));
+            return tree.Nodes.Cast<TreeNode>().SelectMany(all);
+        }
+
+        /// <summary>
+        /// Clicks the tree node with the text, as the user does.
+        /// </summary>
+        internal static void Select(UI.NeoTree tree, string text)
+        {
+            TreeNode node = Nodes(tree).First(n => n.Text == text);
+            typeof(UI.NeoTree).GetMethod("select", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { node });
+            tree.SelectedNode = node;
+        }
+
+        /// <summary>
+        /// Runs the job; its dialog gets the values (a check box is checked, a combo box selects) and OK after the
+        /// handler returns, so that the messages it shows are answered, and is closed if it stays open. Gives the messages.
+        /// </summary>
+        internal static List<string> Dialog(Action job, params string[] fields)
+        {
+            return Answering(job, f =>
+            {
+                for (int i = 0; i < fields.Length; i += 2)
+                {
+                    Control control = f.Controls.Find(fields[i], true)[0];
+                    if (control is CheckBox)
+                    {
+                        ((CheckBox)control).Checked = true;
+                    }
+                    else if (control is ComboBox)
+                    {
+                        ((ComboBox)control).SelectedItem = fields[i + 1];
+                    }
+                    else
+                    {
+                        control.Text = fields[i + 1];
+                    }
+                }
+                f.BeginInvoke(new Action(() =>
+                {
+                    ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick();
+                    if (f.Visible)
+                    {
+                        f.Close();
+                    }
+                }));
+                return true;
+            });
+        }
+
+        /// <summary>
         /// Lets the window's events run until the condition holds (at most 10 seconds).
         /// </summary>
         internal static bool Until(Func<bool> condition)
