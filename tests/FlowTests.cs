@@ -46,8 +46,11 @@ namespace Privano.Neo.Tests
             Ui.Dialog(() => Ui.Invoke(main, "fileNew", Common.IconType.Root), "txtName", "FL2", "txtUser", "U1", "cmbType", "WithReceivingTransmission", "cmbProtocol", "JXC");
             Assert.Equal("WithReceivingTransmission", (string)Flow("FL2").Element("Type"));
             Assert.Equal("FL2", tree.SelectedNode.Text);
+            // The window's panes take the focus back when a dialog closes, so the node is clicked again, as a user does.
+            Ui.Select(tree, "FL2");
             Ui.Dialog(() => Ui.Invoke(main, "editSettings"), "cmbType", "ReceiveAndBox");
             Assert.Equal("ReceiveAndBox", (string)Flow("FL2").Element("Type"));
+            Ui.Select(tree, "FL2");
             Ui.Dialog(() => Ui.Invoke(main, "editCopy"), "txtName", "FL3");
             Assert.Equal("ReceiveAndBox", (string)Flow("FL3").Element("Type"));
             Ui.Select(tree, "FL3");
@@ -68,10 +71,13 @@ namespace Privano.Neo.Tests
             Assert.Equal(new[] { "/tmp/in", "3", "Backup", "U1", "FL1" }, new[] { "Folder", "Period", "Action", "User", "Flow" }.Select(e => (string)monitor.Element(e)));
             Assert.Equal("M1", tree.SelectedNode.Text);
             Assert.Equal("FL1", tree.SelectedNode.Parent.Text);
+            Ui.Select(tree, "M1");
             Ui.Dialog(() => Ui.Invoke(main, "editSettings"), "txtPeriod", "5");
             Assert.Equal("5", (string)new Privano.Neo.FileMonitor.Biz.Setting().Find("M1").Element("Period"));
             // A period that is no number is refused.
+            Ui.Select(tree, "M1");
             Assert.Single(Ui.Dialog(() => Ui.Invoke(main, "editSettings"), "txtPeriod", "x"));
+            Ui.Select(tree, "M1");
             Ui.Answering(() => Ui.Invoke(main, "editDelete"), null, DialogResult.Yes);
             Assert.Null(new Privano.Neo.FileMonitor.Biz.Setting().Find("M1"));
         }
@@ -114,7 +120,7 @@ namespace Privano.Neo.Tests
             // A failed run with its execution log is run again.
             string relation = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff");
             Directory.CreateDirectory(Path.Combine(GuiTests.Root, "History"));
-            new XDocument(new XElement("RecentResult", new XElement("Result", new XElement("Name", "FL1"), new XElement("ExitCode", "1"), new XElement("RelationID", relation))))
+            new XDocument(new XElement("ApplicationFlows", new XElement("Execution", new XAttribute("Name", "FL1"), new XAttribute("ExitCode", "1"), new XAttribute("RelationID", relation))))
                 .Save(ResultStatus.FilePath);
             new XDocument(new XElement("ExecuteLog", new XElement("Log", new XElement("LogDateTime", relation), new XElement("Status", "Failure"), new XElement("RelationID", relation),
                 new XElement("Extend1", "F1"), new XElement("Extend2", "-Flow FL1 -User U1"))))

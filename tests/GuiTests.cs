@@ -113,6 +113,8 @@ namespace Privano.Neo.Tests
                 Assert.Equal("FL1", Ui.Field<UI.NeoTreeAfp>(main, "neoTreeAfp").Nodes[0].Nodes[0].Text);
                 // The licence stand-in refuses, so the menus come from MenuInvalidity: no editing.
                 Assert.False(Ui.Field<ToolStripMenuItem>(main, "editSettingsSToolStripMenuItem").Enabled);
+                // The shipped settings sort the log pane by date.
+                Assert.True(Ui.Field<ToolStripMenuItem>(main, "visibleSortOrderDateDToolStripMenuItem").Checked);
             }
             finally
             {

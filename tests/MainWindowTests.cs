@@ -39,13 +39,13 @@ namespace Privano.Neo.Tests
         /// <summary>
         /// Writes an execution log entry (Log\Execute\yyyyMMdd.xml) for a user's run.
         /// </summary>
-        private static void WriteExecuteLog(string user, string status)
+        private static void WriteExecuteLog(string user, string status, string reExecute = "false")
         {
             string folder = Path.Combine(GuiTests.Root, "Log", "Execute");
             Directory.CreateDirectory(folder);
             new XDocument(new XElement("ExecuteLog", new XElement("Log", new XElement("LogDateTime", DateTime.Now.ToString(Logging.LogDateTimeFormat)),
                 new XElement("Status", status), new XElement("LogID", "40000001"), new XElement("Message", "run"), new XElement("RelationID", DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss.fff")),
-                new XElement("User", user), new XElement("Protocol", "JXC"), new XElement("ReExecute", "false"))))
+                new XElement("User", user), new XElement("Protocol", "JXC"), new XElement("SendOrReceive", "Send"), new XElement("ReExecute", reExecute))))
                 .Save(Path.Combine(folder, DateTime.Now.ToString("yyyyMMdd") + ".xml"));
         }
 
@@ -75,16 +75,20 @@ namespace Privano.Neo.Tests
         [Fact]
         public void LogRowDoubleClickOpensDetailForOperationsAndViewerForRuns()
         {
-            WriteExecuteLog("U1", "Failure");
+            WriteExecuteLog("U1", "Failure", "true");
             Ui.Field<ToolStripMenuItem>(main, "visibleSortOrderDateDToolStripMenuItem").PerformClick();
             var opened = new System.Collections.Generic.List<string>();
             foreach (int row in new[] { 0, Log.Rows.Count - 1 })
             {
                 Log.Rows[row].Selected = true;
                 Ui.Invoke(main, "dgvOperation_CellMouseClick", Log, new DataGridViewCellMouseEventArgs(0, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
-                Ui.Answering(() => Ui.Invoke(main, "dgvOperation_CellDoubleClick", Log, new DataGridViewCellEventArgs(0, row)), f => { opened.Add(f.GetType().Name); f.Close(); return true; });
+                Ui.Answering(() => Ui.Invoke(main, "dgvOperation_CellDoubleClick", Log, new DataGridViewCellEventArgs(0, row)),
+                    f => { opened.Add(f.GetType().Name + ":" + string.Join(",", f.Controls.OfType<TextBox>().Select(t => t.Text))); f.Close(); return true; });
             }
-            Assert.Equal(new[] { "frmOperationLogViewer", "frmLogDetail" }, opened.OrderByDescending(n => n));
+            Assert.StartsWith("frmLogDetail", opened[0]);
+            Assert.Contains("プロトコル：JX手順" + Environment.NewLine + "ユーザ：U1" + Environment.NewLine + "送受信：送信", opened[1]);
+            // The failed run offers re-execution (the menu reads the row's value; the refusing licence then hides the item).
+            Assert.Equal("true", Ui.Field<string>(main, "_RowReExecute"));
         }
 
         [Fact]
@@ -101,6 +105,7 @@ namespace Privano.Neo.Tests
             Ui.Invoke(main, "enableMenuAndTool");
             Ui.Field<ToolStripMenuItem>(main, "visibleFilterOnToolStripMenuItem").PerformClick();
             Assert.Equal(new[] { "U1" }, Column(Log, "User"));
+            Assert.Equal("フィルタリング中：U1", Ui.Field<ToolStripStatusLabel>(main, "toolStripStatusLabel").Text);
             Ui.Field<ToolStripMenuItem>(main, "visibleFilterOffToolStripMenuItem").PerformClick();
             Assert.True(Log.Rows.Count > 1);
 
@@ -142,32 +147,43 @@ namespace Privano.Neo.Tests
             NextList nextList = new NextList();
             DataSet list = nextList.InitialNextList();
             DateTime at = DateTime.Today.AddDays(1).AddHours(9);
-            list.Tables[0].Rows.Add("JXC", "F1", "U1", string.Empty, "S1", at, "Wait", "Daily", new DateTime(1900, 1, 1), DBNull.Value, string.Empty, new DateTime(1900, 1, 1));
+            foreach (string schedule in new[] { "S0", "S1" })
+            {
+                list.Tables[0].Rows.Add("JXC", "F1", "U1", string.Empty, schedule, at, "Wait", "Daily", new DateTime(1900, 1, 1), DBNull.Value, string.Empty, new DateTime(1900, 1, 1));
+            }
             Assert.True(nextList.SetNextList(list));
             var pane = Ui.Field<DataGridView>(main, "dgvScheduleList");
-            Assert.True(Ui.Until(() => pane.Rows.Count == 1));
+            Assert.True(Ui.Until(() => pane.Rows.Count == 2));
+            // A click on the schedule header sorts by it, descending first.
+            Ui.Invoke(main, "dgvScheduleList_ColumnHeaderMouseClick", pane, new DataGridViewCellMouseEventArgs(6, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Assert.Equal(new[] { "S1", "S0" }, Column(pane, "nsScheduleName"));
             Ui.Invoke(main, "dgvScheduleList_CellMouseClick", pane, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             Ui.Field<ToolStripMenuItem>(main, "schedulePaneCancelToolStripMenuItem").PerformClick();
             Watch watch = new Watch();
             DataSet changes = watch.InitialChangeList();
             Assert.True(watch.GetChangeList(changes));
+            Assert.Equal("S1", changes.Tables[0].Rows.Cast<DataRow>().Single()["Schedule"]);
             Assert.Equal("Cancel", changes.Tables[0].Rows.Cast<DataRow>().Single()["Status"]);
         }
 
         [Fact]
-        public void MaintenancePaneCancelsATroubledFile()
+        public void MaintenancePaneSortsAndCancelsTroubledAndUnprocessedFiles()
         {
             string folder = Path.Combine(GuiTests.Root, "Data", "JX");
             Directory.CreateDirectory(folder);
-            new XDocument(new XElement("FileMaintenance", new XElement("File", new XElement("Status", "Trouble"), new XElement("User", "U1"),
-                new XElement("File", "F1"), new XElement("InputDataFileName", "in.dat"), new XElement("ReceiveDataFileName", "r.dat")))).Save(Path.Combine(folder, "Maintenance.xml"));
+            new XDocument(new XElement("FileMaintenance", new[] { "Trouble", "UnProcess" }.Select(status => new XElement("File", new XElement("Status", status), new XElement("User", "U1"),
+                new XElement("File", "F1"), new XElement("InputDataFileName", status + ".dat"), new XElement("ReceiveDataFileName", "r.dat"))))).Save(Path.Combine(folder, "Maintenance.xml"));
             var pane = Ui.Field<DataGridView>(main, "dgvMaintenanse");
             main.RepaintFileMaintenancePane();
-            Assert.Equal(1, pane.Rows.Count);
-            Ui.Invoke(main, "dgvMaintenanse_CellMouseClick", pane, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
-            Assert.Empty(Ui.Answering(() => Ui.Field<ToolStripMenuItem>(main, "fileMaintenancePaneCancellToolStripMenuItem").PerformClick()));
-            Assert.Empty(XDocument.Load(Path.Combine(folder, "Maintenance.xml")).Root.Elements());
-            Assert.True(Ui.Until(() => pane.Rows.Count == 0));
+            Ui.Invoke(main, "dgvMaintenanse_ColumnHeaderMouseClick", pane, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Assert.Equal(new[] { "UnProcess", "Trouble" }, Column(pane, "fmStatusCode"));
+            for (int left = 1; left >= 0; left--)
+            {
+                Ui.Invoke(main, "dgvMaintenanse_CellMouseClick", pane, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.Empty(Ui.Answering(() => Ui.Field<ToolStripMenuItem>(main, "fileMaintenancePaneCancellToolStripMenuItem").PerformClick()));
+                Assert.Equal(left, XDocument.Load(Path.Combine(folder, "Maintenance.xml")).Root.Elements().Count());
+                Assert.True(Ui.Until(() => pane.Rows.Count == left));
+            }
         }
 
         [Fact]
@@ -178,6 +194,8 @@ namespace Privano.Neo.Tests
             Assert.NotEqual(toolbar, Ui.Field<ToolStrip>(main, "toolStrip").Visible);
             Ui.Field<ToolStripMenuItem>(main, "visibleTreeFlowLToolStripMenuItem").PerformClick();
             Assert.Equal(1, Ui.Field<TabControl>(main, "tabTree").SelectedIndex);
+            Application.DoEvents();
+            Assert.True(Ui.Field<UI.NeoTreeAfp>(main, "neoTreeAfp").IsHandleCreated);
             var opened = new System.Collections.Generic.List<string>();
             Ui.Answering(() => { Ui.Field<ToolStripMenuItem>(main, "visibleScheduleListLToolStripMenuItem").PerformClick(); Ui.Until(() => opened.Count > 0); },
                 f => { if (f.GetType().Name != "frmScheduleList") return false; opened.Add(f.Name); f.Close(); return true; });
@@ -195,12 +213,12 @@ namespace Privano.Neo.Tests
                 return true;
             });
             Assert.Equal("30", Common.GetSystemSettings("LogStoragePeriod"));
-            Func<Form, bool> close = f => { opened.Add(f.GetType().Name + ":" + string.Join(",", f.Controls.OfType<ListView>().SelectMany(l => l.Items.Cast<ListViewItem>()).Select(i => i.SubItems[1].Text).Distinct())); f.Close(); return true; };
+            Func<Form, bool> close = f => { opened.Add(f.GetType().Name + ":" + string.Join(",", f.Controls.OfType<Label>().Select(l => l.Text).Concat(f.Controls.OfType<ListView>().SelectMany(l => l.Items.Cast<ListViewItem>()).Select(i => i.SubItems[1].Text).Distinct()))); f.Close(); return true; };
             foreach (string item in new[] { "helpVersionVToolStripMenuItem", "helpLicenseLToolStripMenuItem" })
             {
                 Ui.Answering(() => Ui.Field<ToolStripMenuItem>(main, item).PerformClick(), close);
             }
-            Assert.Equal("frmVersion:", opened[0]);
+            Assert.Equal("frmVersion:PRIVANO Lite Neo,Version 1.0,", opened[0]);
             Assert.StartsWith("frmLicense:", opened[1]);
             Assert.NotEqual("frmLicense:", opened[1]);
             // The help file (NeoHelp.chm) is another program's; asking for it leaves the window up.

@@ -64,7 +64,7 @@ namespace Privano.Neo.Tests
         }
 
         [Fact]
-        public void ZenginUserIsCheckedBeforeEditAndReportedWhenBroken()
+        public void BrokenUserFilesStopTheEditAndAreLoggedWithTheUser()
         {
             Ui.Select(tree, "全銀TCP/IP");
             Ui.Dialog(() => Ui.Invoke(main, "fileNew", Common.IconType.ZGN), "txtUser", "Z2");
@@ -78,9 +78,20 @@ namespace Privano.Neo.Tests
             var messages = Ui.Answering(() => Ui.Invoke(main, "editSettings"), f => { opened.Add(f); f.Close(); return true; });
             Assert.Empty(opened);
             Assert.Contains("Z1", messages.Single());
-            // Read again, the broken file is left out of the tree and logged.
+            // A JX user and its files stop the same way.
+            File.WriteAllText(Path.Combine(GuiTests.Root, "Settings", "JX", "U1.xml"), "<Config><User>");
+            foreach (string node in new[] { "U1", "F1" })
+            {
+                Ui.Select(tree, node);
+                messages = Ui.Answering(() => Ui.Invoke(main, "editSettings"), f => { opened.Add(f); f.Close(); return true; });
+                Assert.Contains("U1", messages.Single());
+            }
+            Assert.Empty(opened);
+            Assert.False(main.IsDisposed);
+            // Read again, the broken files are left out of the tree and logged, each naming its user once.
             Ui.Invoke(main, "readSettings");
-            Assert.Single(ScheduleTests.LogsWithID("10201915"));
+            Assert.Equal(new[] { "利用者の設定を読み込めませんでした。\\r\\n利用者：U1", "利用者の設定を読み込めませんでした。\\r\\n利用者：Z1" },
+                ScheduleTests.LogsWithID("10201915").Select(l => (string)l.Element("Message")));
         }
 
         [Fact]

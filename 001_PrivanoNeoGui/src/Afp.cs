@@ -130,7 +130,7 @@ namespace Privano.Neo.Afp.Biz
         }
 
         /// <summary>
-        /// 障害のファイルのメンテナンスを取り消す(一覧から外す)
+        /// 障害・未処理のファイルのメンテナンスを取り消す(一覧から外す)
         /// </summary>
         public ErrorList Save(FileMaintenanceEntity entity, string user, string receiveDataFile, string inputDataFile, string protocol)
         {
@@ -138,7 +138,7 @@ namespace Privano.Neo.Afp.Biz
             string path = GetPath(protocol);
             XDocument document = File.Exists(path) ? XDocument.Load(path) : new XDocument(new XElement("FileMaintenance"));
             var targets = document.Root.Elements("File").Where(f => (string)f.Element("User") == user && (string)f.Element("ReceiveDataFileName") == receiveDataFile
-                && (string)f.Element("InputDataFileName") == inputDataFile && (string)f.Element("Status") == entity.AfpFmtTrouble).ToList();
+                && (string)f.Element("InputDataFileName") == inputDataFile && ((string)f.Element("Status") == entity.AfpFmtTrouble || (string)f.Element("Status") == entity.AfpFmtUnProcess)).ToList();
             if (targets.Count == 0)
             {
                 errors.Add(new ErrorInfo(user, string.Format("{0} のメンテナンスを取り消せません。", receiveDataFile)));
@@ -222,10 +222,10 @@ namespace Privano.Neo.Gui
         }
 
         public DataSet FileMaintenanceListData { get { return baseData; } }
-        public string FileMainttenanceListDataMember { get { return "FileMaintenance"; } }
+        public string FileMainttenanceListDataMember { get { return "ReturnReceiveInformation"; } }
 
         /// <summary>
-        /// 障害(取消の対象)の状態
+        /// 障害の状態
         /// </summary>
         public string AfpFmtTrouble { get { return "Trouble"; } }
 
@@ -244,23 +244,23 @@ namespace Privano.Neo.Gui
     }
 
     /// <summary>
-    /// フローの最新の実行結果 History\RecentResult.xml(RecentResult/Result: Name・ExitCode・RelationID)
+    /// フローの最新の実行結果 History\RecentResult.xml(Result の定義: ApplicationFlows/Execution の属性 Name・ExitCode・RelationID)
     /// </summary>
     public class ResultStatus : IDisposable
     {
         public static string FilePath
         {
-            get { return Path.Combine(Common.GetNeoRoot(), "History", "RecentResult.xml"); }
+            get { return Path.Combine(Common.GetNeoRoot(), Common.FolderHistory, Result.FN_RR); }
         }
 
         private static XDocument load()
         {
-            return File.Exists(FilePath) ? XDocument.Load(FilePath) : new XDocument(new XElement("RecentResult"));
+            return File.Exists(FilePath) ? XDocument.Load(FilePath) : new XDocument(new XElement(Result.XE_ROT));
         }
 
         public XDocument Read(string name)
         {
-            return new XDocument(new XElement("RecentResult", load().Root.Elements("Result").Where(r => (string)r.Element("Name") == name)));
+            return new XDocument(new XElement(Result.XE_ROT, load().Root.Elements(Result.XE_EXC).Where(r => (string)r.Attribute(Result.XA_NAM) == name)));
         }
 
         /// <summary>
@@ -268,12 +268,12 @@ namespace Privano.Neo.Gui
         /// </summary>
         public int GetExitCode(XDocument result)
         {
-            return Common.TryParseInt((string)result.Root.Elements("Result").Select(r => r.Element("ExitCode")).LastOrDefault());
+            return Common.TryParseInt((string)result.Root.Elements(Result.XE_EXC).Select(r => r.Attribute(Result.XA_ECD)).LastOrDefault());
         }
 
         public string GetRelationID(XDocument result)
         {
-            return (string)result.Root.Elements("Result").Select(r => r.Element("RelationID")).LastOrDefault() ?? string.Empty;
+            return (string)result.Root.Elements(Result.XE_EXC).Select(r => r.Attribute(Result.XA_RID)).LastOrDefault() ?? string.Empty;
         }
 
         public void Delete(string name)
@@ -281,7 +281,7 @@ namespace Privano.Neo.Gui
             if (File.Exists(FilePath))
             {
                 XDocument document = load();
-                document.Root.Elements("Result").Where(r => (string)r.Element("Name") == name).Remove();
+                document.Root.Elements(Result.XE_EXC).Where(r => (string)r.Attribute(Result.XA_NAM) == name).Remove();
                 document.Save(FilePath);
             }
         }

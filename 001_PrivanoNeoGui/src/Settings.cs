@@ -95,7 +95,8 @@ namespace Privano.Neo.Gui
                 foreach (FileInfo file in folder.GetFiles("*.xml").OrderBy(f => f.Name))
                 {
                     string user = Path.GetFileNameWithoutExtension(file.Name);
-                    XDocument document = check(protocol, user, errorList);
+                    // 読めない設定は 10201915 の {0}(利用者)として記録される
+                    XDocument document = check(protocol, user, errorList, user);
                     if (document == null)
                     {
                         continue;
@@ -114,10 +115,18 @@ namespace Privano.Neo.Gui
         /// </summary>
         public void CheckXmlSchema(string user, ref ErrorList errorList)
         {
-            check(Common.Protocol.ZGN.ToString(), user, errorList);
+            CheckXmlSchema(Common.Protocol.ZGN.ToString(), user, ref errorList);
         }
 
-        private static XDocument check(string protocol, string user, ErrorList errorList)
+        /// <summary>
+        /// 利用者設定の形式を検査する。読めなければ 10201915 のメッセージをエラー一覧へ
+        /// </summary>
+        public void CheckXmlSchema(string protocol, string user, ref ErrorList errorList)
+        {
+            check(protocol, user, errorList, Logging.GetMessage(Resources.ErrorInfo.Error10201915, string.Empty, user));
+        }
+
+        private static XDocument check(string protocol, string user, ErrorList errorList, string message)
         {
             try
             {
@@ -132,7 +141,7 @@ namespace Privano.Neo.Gui
             catch (Exception ex)
             {
                 Logging.DebugException(ex);
-                errorList.Add(new ErrorInfo(protocol, Logging.GetMessage(Resources.ErrorInfo.Error10201915, string.Empty, user), Resources.ErrorInfo.Error10201915, user, string.Empty, null));
+                errorList.Add(new ErrorInfo(protocol, message, Resources.ErrorInfo.Error10201915, user, string.Empty, null));
                 return null;
             }
         }

@@ -108,11 +108,11 @@ namespace Privano.Neo.Gui
         }
 
         /// <summary>
-        /// 再実行可否の表示
+        /// 再実行可否(true・false)。ペインのメニューがこの値で再実行を出す
         /// </summary>
         private string createReExecute(string reExecute, bool hasAttributes)
         {
-            return Common.GetReExecuteText(Common.Nz(reExecute, string.Empty), string.Empty);
+            return Common.Nz(reExecute, string.Empty);
         }
 
         #endregion
@@ -193,37 +193,40 @@ namespace Privano.Neo.Gui
             switch (_NeoCommon.NeoSelectedIconType)
             {
                 case Common.IconType.User:
-                    if (!zgn)
+                    if (!zgn && checkJXSchema(user))
                     {
                         showUserJXClientSettings(mode, user);
                     }
-                    else if (checkSchema(mode, SelectedType.User, Common.Protocol.ZgnPcLink.ToString(), user, file, flow))
+                    else if (zgn && checkSchema(mode, SelectedType.User, Common.Protocol.ZgnPcLink.ToString(), user, file, flow))
                     {
                         showUserZGNClientSettings(mode, user);
                     }
                     break;
                 case Common.IconType.SendFile:
-                    if (!zgn)
+                    if (!zgn && checkJXSchema(user))
                     {
                         showSendSettings(mode, user, file);
                     }
-                    else if (checkSchema(mode, SelectedType.SendFile, Common.Protocol.ZgnPcLink.ToString(), user, file, flow))
+                    else if (zgn && checkSchema(mode, SelectedType.SendFile, Common.Protocol.ZgnPcLink.ToString(), user, file, flow))
                     {
                         showZgnSendSettings(mode, user, file);
                     }
                     break;
                 case Common.IconType.ReceiveFile:
-                    if (!zgn)
+                    if (!zgn && checkJXSchema(user))
                     {
                         showReceiveSettings(mode, user, file);
                     }
-                    else if (checkSchema(mode, SelectedType.ReceiveFile, Common.Protocol.ZgnPcLink.ToString(), user, file, flow))
+                    else if (zgn && checkSchema(mode, SelectedType.ReceiveFile, Common.Protocol.ZgnPcLink.ToString(), user, file, flow))
                     {
                         showZgnReceiveSettings(mode, user, file);
                     }
                     break;
                 case Common.IconType.ReceiveBox:
-                    showBoxReceiveSettings(mode, user);
+                    if (zgn ? checkSchema(mode, SelectedType.ReceiveBox, Common.Protocol.ZgnPcLink.ToString(), user, file, flow) : checkJXSchema(user))
+                    {
+                        showBoxReceiveSettings(mode, user);
+                    }
                     break;
                 case Common.IconType.Schedule:
                     if (checkSchema(mode, SelectedType.Schedule, protocol, user, file, flow))
@@ -248,6 +251,16 @@ namespace Privano.Neo.Gui
                     }
                     break;
             }
+        }
+
+        /// <summary>
+        /// JX の利用者設定を全銀(checkSchema)と同じ検査にかける。読めなければメッセージを出して false
+        /// </summary>
+        private bool checkJXSchema(string user)
+        {
+            ErrorList errors = new ErrorList();
+            _NeoSettings.CheckXmlSchema(Common.Protocol.JXC.ToString(), user, ref errors);
+            return showErrorMessage(errors);
         }
 
         private void editSettings()

@@ -818,13 +818,13 @@ namespace Privano.Neo.Gui
           	  // Each case reads the stored direction for its column and then flips it, so repeated
           	  // clicks on the same header alternate the order. Each column keeps its own flag, so
           	  // switching columns does not reset the others.
-          	  sbSort.Append("State");
+          	  sbSort.Append("Status");
               boolAscending = _IsMaintenancePaneStatusAscending;
               _IsMaintenancePaneStatusAscending = !boolAscending;
             break;
           //送受信
           case 1:
-              sbSort.Append("SendOrReceive");
+              sbSort.Append("SendOrReceiveType");
               boolAscending = _IsMaintenancePaneSendOrReceiveAscending;
               _IsMaintenancePaneSendOrReceiveAscending = !boolAscending;
             break;

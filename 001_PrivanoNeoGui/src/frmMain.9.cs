@@ -1473,7 +1473,7 @@ namespace Privano.Neo.Gui
             this.MainMenuStrip = this.menuStrip;
             this.Name = "frmMain";
             this.helpProvider.SetShowHelp(this, ((bool)(resources.GetObject("$this.ShowHelp"))));
-            this.ShowInTaskbar = false;
+            this.ShowInTaskbar = true;
             this.WindowState = System.Windows.Forms.FormWindowState.Minimized;
             this.CursorChanged += new System.EventHandler(this.frmMain_CursorChanged);
             this.Load += new System.EventHandler(this.frmMain_Load);

@@ -64,8 +64,8 @@ namespace Privano.Neo.Gui
         {
             txtDetail.Text = string.Join(Environment.NewLine, new[] {
                 HeaderLogDateTime + "：" + LogDateTime.ToString("yyyy/MM/dd HH:mm:ss"), "状態：" + Status, "ログID：" + LogID, "関連ID：" + RelationID,
-                "処理：" + Common.GetTransactionName(Transaction ?? string.Empty), "プロトコル：" + Common.GetProtocolName(Protocol), "ユーザ：" + User,
-                "送受信：" + Common.GetSendOrReceive(SendOrReceive), "ファイル：" + File, "フロー：" + Flow, "再実行：" + ReExecute, "拡張情報：" + Exetend1,
+                "処理：" + Common.GetTransactionName(Transaction ?? string.Empty), "プロトコル：" + Protocol, "ユーザ：" + User,
+                "送受信：" + SendOrReceive, "ファイル：" + File, "フロー：" + Flow, "再実行：" + ReExecute, "拡張情報：" + Exetend1,
                 string.Empty, (Message ?? string.Empty).Replace(@"\r\n", Environment.NewLine), Guidance });
             dgvLogs.Columns.Add("LogDateTime", HeaderLogDateTime);
             dgvLogs.Columns.Add("Status", "状態");

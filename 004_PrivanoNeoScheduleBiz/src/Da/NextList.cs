@@ -20,7 +20,7 @@ namespace Privano.Neo.Schedule.Da
         public DataSet CreateNextList()
         {
             DataSet dataSet = new DataSet("NextScheduleList");
-            DataTable table = dataSet.Tables.Add("NextSchedule");
+            DataTable table = dataSet.Tables.Add(Common.NextScheduleDisplayConditionParamaterName.Display.ToString());
             foreach (string name in new string[] { "Protocol", "Flow", "User", "File", "Schedule" })
             {
                 table.Columns.Add(name, typeof(string));
