@@ -156,6 +156,7 @@ namespace Privano.Neo.Tests
             using (var archive = System.IO.Compression.ZipFile.OpenRead(zip))
             {
                 Assert.Contains(archive.Entries, e => e.FullName == "Settings/JX/U1.xml");
+                Assert.Contains(archive.Entries, e => e.FullName.StartsWith("Log/Operation/"));
             }
         }
 

@@ -55,6 +55,14 @@ namespace Privano.Neo.Tests
         }
 
         [Fact]
+        public void TheDialogsErrorIsLoggedWithItsText()
+        {
+            // What the schedule dialog's Load and FormClosed log when they fail (Utility.PutError writes through Logging).
+            Logging.Put(Logging.OperationStatusType.Error, "10202320", "detail");
+            Assert.Equal(@"スケジュール設定画面で処理できませんでした。\r\n詳細：detail", (string)ScheduleTests.LogsWithID("10202320").Single().Element("Message"));
+        }
+
+        [Fact]
         public void NewScheduleDialogSavesTheSchedule()
         {
             SaveNewSchedule();

@@ -155,7 +155,7 @@ namespace Privano.Neo.Tests
             Assert.Equal(new[] { "new.dat" }, Directory.GetFiles(watched).Select(Path.GetFileName));
             Assert.Matches(@"^M2_1_\d{17}001\.txt$", Path.GetFileName(Directory.GetFiles(backup).Single()));
             Assert.Single(ScheduleTests.LogsWithID("30201001"));
-            Assert.Single(ScheduleTests.LogsWithID("30201002"));
+            Assert.Contains("ファイル：old.txt", (string)ScheduleTests.LogsWithID("30201002").Single().Element("Message"));
             Assert.True(Ui.Field<ToolStripMenuItem>(tray, "fileMonitorStopToolStripMenuItem").Enabled);
 
             Click(tray, "fileMonitorStopToolStripMenuItem");

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.IO.Compression;
 using System.Windows.Forms;
 using Privano.Neo.Gui;
 
@@ -27,15 +26,12 @@ namespace Privano.Neo.Support
             try
             {
                 DataFile = Path.Combine(txtFolder.Text, string.Format("NeoData_{0:yyyyMMddHHmmss}.zip", DateTime.Now));
-                using (ZipArchive archive = ZipFile.Open(DataFile, ZipArchiveMode.Create))
+                foreach (string folder in new[] { Common.FolderSettings, "Log" })
                 {
-                    foreach (string folder in new[] { Common.FolderSettings, "Log" })
+                    string root = Path.Combine(Common.GetNeoRoot(), folder);
+                    foreach (string file in Directory.Exists(root) ? Directory.GetFiles(root, "*", SearchOption.AllDirectories) : new string[0])
                     {
-                        string root = Path.Combine(Common.GetNeoRoot(), folder);
-                        foreach (string file in Directory.Exists(root) ? Directory.GetFiles(root, "*", SearchOption.AllDirectories) : new string[0])
-                        {
-                            archive.CreateEntryFromFile(file, Path.Combine(folder, file.Substring(root.Length + 1)).Replace('\\', '/'));
-                        }
+                        new FileCompress().Compress(DataFile, Path.Combine(folder, file.Substring(root.Length + 1)));
                     }
                 }
                 return true;

@@ -19,7 +19,7 @@ namespace Privano.Neo
             {
                 // Only the file name is escaped; the directory part goes into the URI unescaped.
                 // CreatePart throws if this part already exists in the package.
-                Uri partToBeZippedPartUri = PackUriHelper.CreatePartUri(new Uri(string.Format("{0}\\{1}", Path.GetDirectoryName(zippingFilename), Uri.EscapeDataString(Path.GetFileName(zippingFilename))), UriKind.Relative));
+                Uri partToBeZippedPartUri = PackUriHelper.CreatePartUri(new Uri(string.Format("{0}/{1}", Path.GetDirectoryName(zippingFilename), Uri.EscapeDataString(Path.GetFileName(zippingFilename))), UriKind.Relative));
 
                 string fileFullPath = string.Format("{0}\\{1}", Common.GetNeoRoot(), zippingFilename);
 

@@ -66,8 +66,10 @@ namespace Privano.Neo.FileMonitor.Biz
                     string backupFolder = (string)setting.Element("BackupFolder");
                     Directory.CreateDirectory(backupFolder);
                     string target = backupName(setting, name, backupFolder, file.Extension);
+                    // MoveTo changes the FileInfo to the moved file, so the name is taken before
+                    string moved = file.Name;
                     file.MoveTo(target);
-                    Logging.Put(Logging.OperationStatusType.Information, "30201002", name, file.Name, target);
+                    Logging.Put(Logging.OperationStatusType.Information, "30201002", name, moved, target);
                 }
                 else
                 {
