@@ -221,12 +221,31 @@ namespace Privano.Neo.Tests
 
             entity.AddListData(entity.ExecutionTime, "23:59");
             Assert.Empty(setting.Save(entity));
-            Assert.Single(LogsWithID(MessageCode.MSG_10204001));
+            Assert.StartsWith("スケジュールを登録しました。\\r\\n対象：F1　", (string)LogsWithID(MessageCode.MSG_10204001).Single().Element("Message"));
             Assert.Equal("S1", ((DataSet)setting.Edit("JXC", "U1", string.Empty, "F1", "S1").GetSource()).Tables[0].Rows[0]["Schedule"]);
             Assert.Equal("Wait", XDocument.Load(NextScheduleFile).Descendants("Status").Single().Value);
 
             // With Setting.xml in place the licence check is in force and refuses a further save.
             Assert.Equal(MessageCode.MSG_10204055, new Setting().Save(entity)[0].ErrorCode);
+        }
+
+        [Fact]
+        public void AnEditReplacesItsRowBehindTheLicenceCheck()
+        {
+            WriteFlowIndex(new[] { "F1", "U1", "WithSendingTransmission" });
+            Setting setting = new Setting();
+            Assert.True(setting.SetSettingList(SettingList("Daily", "09:00", DateTime.Today, DateTime.Today.AddDays(30))));
+            // Save's edit from just behind its licence check: the stored list, its old row deleted, the edit merged, checked and written.
+            DataSet stored = setting.InitialSetting();
+            Assert.True(setting.GetSettingList(stored));
+            foreach (DataRowView old in new DataView(stored.Tables[0]) { RowFilter = "Schedule = 'S1'" })
+            {
+                old.Delete();
+            }
+            stored.Merge(SettingList("Daily", "18:00", DateTime.Today, DateTime.Today.AddDays(30)));
+            Assert.Empty(setting.CheckValidation(stored, true));
+            Assert.True(setting.SetSettingList(stored));
+            Assert.Equal(new[] { "18:00" }, XDocument.Load(Path.Combine(ScheduleFolder, "Setting.xml")).Descendants("ExecutionTime").Select(e => e.Value));
         }
     
         [Fact]
@@ -265,6 +284,19 @@ namespace Privano.Neo.Tests
             Assert.Equal("Change", execute["Status"]);
             Assert.True((DateTime)execute["ChangeDateTime"] > DateTime.Now.AddMinutes(-1));
             Assert.Single(LogsWithID("30101553"));
+
+            // The run starts once: Execute records it in Change.xml and the next list (made behind the licence check) moves on.
+            DataSet settings = new Setting().InitialSetting();
+            Assert.True(new Setting().GetSettingList(settings));
+            for (int pass = 0; pass < 2; pass++)
+            {
+                DataSet next = nextList.InitialNextList();
+                Assert.True(nextList.MakeNextList(next, settings.Copy()));
+                Assert.True(nextList.SetNextList(next));
+                watch.Execute();
+            }
+            Assert.Single(File.ReadAllLines(ArgsFile));
+            Assert.Equal(true, changes().Single()["IsExecute"]);
         }
     
         [Fact]

@@ -71,6 +71,12 @@ namespace Privano.Neo.Tests
             Assert.Equal("Daily", (string)saved.Element("ExecutionInterval"));
             Assert.Equal("23:59", (string)saved.Element("ExecutionTime"));
             Assert.StartsWith("9000-12-31", (string)saved.Element("PeriodEnd"));
+
+            // A receiving flow's schedule offers only "start" on error.
+            frmScheduleSettings receive = Ui.Shown(new frmScheduleSettings("New", "JXC", "U1", string.Empty, "F1", Common.FlowType.ReceiveFileOfFlow, string.Empty));
+            Assert.False(Ui.Field<RadioButton>(receive, "rdoErrorSettingsForce").Enabled);
+            Assert.True(Ui.Field<RadioButton>(receive, "rdoErrorSettingsStart").Checked);
+            receive.Dispose();
         }
 
         [Fact]
@@ -112,6 +118,21 @@ namespace Privano.Neo.Tests
             watch.GetChangeList(changes);
             DataRow row = changes.Tables[0].Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "Change", at, moved }, new[] { row["Status"], row["ScheduleDateTime"], row["ChangeDateTime"] });
+            // Moved again from the time the next list now shows, the same pending change takes the new time.
+            Ui.Answering(() => new Schedule.UI.Utility().ChangeScheduleDateTime("JXC", "F1", "U1", string.Empty, "S1", moved, "Wait", at), form =>
+            {
+                if (!(form is frmScheduleChange))
+                {
+                    return false;
+                }
+                Ui.Field<DateTimePicker>(form, "dtpChangeDateTime").Value = moved.AddHours(-1);
+                ((Button)form.Controls["btnOK"]).PerformClick();
+                return true;
+            });
+            changes = watch.InitialChangeList();
+            watch.GetChangeList(changes);
+            row = changes.Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { at, moved.AddHours(-1) }, new[] { row["ScheduleDateTime"], row["ChangeDateTime"] });
 
             // Saving an edit of that schedule first lists the pending change; Cancel there keeps the dialog open.
             frmScheduleSettings dialog = Ui.Shown(Dialog("Edit", "S1"));
@@ -133,6 +154,21 @@ namespace Privano.Neo.Tests
             Assert.Equal(DialogResult.None, dialog.DialogResult);
             Assert.Null(XDocument.Load(SettingFile).Root.Element("Setting").Element("Comment")?.Value.NullIfEmpty());
             dialog.Dispose();
+        }
+
+        [Fact]
+        public void ScheduleListRowsMayChangeOnlyFutureRuns()
+        {
+            // The day's list from the settings and changes that Watch reads behind the licence check.
+            Schedule.Biz.Watch watch = new Schedule.Biz.Watch();
+            DataSet list = watch.InitialScheduleList();
+            new Schedule.Biz.ScheduleList().MakeScheduleList((int)Schedule.Biz.Watch.ScheduleType.Daily, DateTime.Today, list,
+                ScheduleTests.SettingList("Daily", "00:00,23:59", DateTime.Today, DateTime.Today.AddDays(30)), watch.InitialChangeList());
+            var refused = new System.Collections.Generic.List<bool>();
+            var messages = Ui.Answering(() => refused.AddRange(list.Tables[0].Rows.Cast<DataRow>().Select(row => new Schedule.UI.Utility().CheckChangeScheduleDateTime(Schedule.Biz.Watch.ListType.ScheduleList,
+                "JXC", "F1", "U1", string.Empty, "S1", (DateTime)row["ScheduleDateTime"], (DateTime)row["PrevDateTime"], row["Status"].ToString()))));
+            Assert.Equal(new[] { true, false }, refused);
+            Assert.Single(messages);
         }
 
         [Fact]

@@ -43,7 +43,6 @@ namespace Privano.Neo.Schedule.Biz
                 if (File.Exists(location))
                 {
                     dsChangeList.ReadXml(location, XmlReadMode.IgnoreSchema);
-                    dsChangeList.AcceptChanges();
                 }
                 return true;
             }

@@ -34,6 +34,24 @@ namespace Privano.Neo.Schedule.Biz
         /// </summary>
         public ErrorList MakeScheduleList(int scheduleType, DateTime targetDate, DataSet dsScheduleList)
         {
+            Watch watch = new Watch();
+            DataSet dsSetting = watch.InitialSetting();
+            DataSet dsChange = watch.InitialChangeList();
+            if (!watch.GetSettingList(dsSetting) || !watch.GetChangeList(dsChange))
+            {
+                ErrorList errors = createErrorList();
+                errors.Add(new ErrorInfo(string.Empty, Statements.NoSettingData, string.Empty, string.Empty, string.Empty, new string[] { ScheduleConstant.ERR_FRONT_SCHEDULE_MESSAGE }));
+                return errors;
+            }
+            return MakeScheduleList(scheduleType, targetDate, dsScheduleList, dsSetting, dsChange);
+        }
+
+        /// <summary>
+        /// 設定一覧と変更対象リストから実行予定を作る。前回日時(PrevDateTime)は、まだ来ていない回は
+        /// DateTime.MinValue(日時を変えられる)、過ぎた回はその日時(変えられない)
+        /// </summary>
+        public ErrorList MakeScheduleList(int scheduleType, DateTime targetDate, DataSet dsScheduleList, DataSet dsSetting, DataSet dsChange)
+        {
             ErrorList errors = createErrorList();
             DateTime begin;
             DateTime end;
@@ -50,14 +68,6 @@ namespace Privano.Neo.Schedule.Biz
                 default:
                     return errors;
             }
-            Watch watch = new Watch();
-            DataSet dsSetting = watch.InitialSetting();
-            DataSet dsChange = watch.InitialChangeList();
-            if (!watch.GetSettingList(dsSetting) || !watch.GetChangeList(dsChange))
-            {
-                errors.Add(new ErrorInfo(string.Empty, Statements.NoSettingData, string.Empty, string.Empty, string.Empty, new string[] { ScheduleConstant.ERR_FRONT_SCHEDULE_MESSAGE }));
-                return errors;
-            }
             DataTable table = dsScheduleList.Tables[0];
             GetScheduleDateTime calculator = new GetScheduleDateTime();
             DateTime maxDate = DateTime.Parse(Statements.MaxDate);
@@ -65,7 +75,6 @@ namespace Privano.Neo.Schedule.Biz
             {
                 calculator.SettingDataLoad(setting);
                 DateTime executed = (DateTime)setting["PrevScheduleDateTime"];
-                DateTime prev = DateTime.Parse(Statements.DefaultDate);
                 DateTime next = begin.AddMinutes(-1);
                 while (true)
                 {
@@ -83,8 +92,7 @@ namespace Privano.Neo.Schedule.Biz
                     DataRow[] changes = dsChange.Tables[0].Select(GetFilter(setting, next));
                     string status = changes.Length > 0 ? changes[0]["Status"].ToString() : next <= executed ? "Executed" : "Wait";
                     table.Rows.Add(setting["Protocol"], setting["Flow"], setting["User"], setting["File"], setting["Schedule"],
-                        next, status, setting["ExecutionInterval"], executed, prev);
-                    prev = next;
+                        next, status, setting["ExecutionInterval"], executed, next <= DateTime.Now ? next : DateTime.MinValue);
                 }
             }
             SortScheduleDateTime(table);

@@ -257,6 +257,7 @@ namespace Privano.Neo.Schedule.Biz
                 DataRow row = ds.Tables[0].Rows[0];
 
                 string protocol = row[0].ToString();
+                string flow = row[1].ToString();
                 string user = row[2].ToString();
                 string file = row[3].ToString();
                 string schedule = row[4].ToString();
@@ -364,7 +365,7 @@ namespace Privano.Neo.Schedule.Biz
                 isOk = nextList.MakeNextList(dsNextList, dsTmp);
                 isOk = nextList.SetNextList(dsNextList);
 
-                string OBJECT_ID2 = GetFlowName(protocol, user, file);
+                string OBJECT_ID2 = GetFlowName(flow, user, file);
                 BusinessLogics.PutInfo(
                     MessageCode.MSG_10204001,
                     new string[] {

@@ -62,7 +62,7 @@ namespace Privano.Neo.Schedule.UI
         }
 
         /// <summary>
-        /// 変更後の日時を変更対象リストに記録して閉じる。日時が同じなら記録しない
+        /// 変更後の日時を変更対象リストに記録して閉じる(既に変えた回はその変更を書き換える)。日時が同じなら記録しない
         /// </summary>
         public void ChangeDateTime(DateTime changeDateTime)
         {
@@ -79,7 +79,7 @@ namespace Privano.Neo.Schedule.UI
                 return;
             }
             DataRow[] rows = changes.Tables[0].Select(Neo.Utility.QualifyWhereCondition(
-                "Protocol = '{0}' AND Flow = '{1}' AND User = '{2}' AND File = '{3}' AND Schedule = '{4}' AND ScheduleDateTime = '{5}'",
+                "Protocol = '{0}' AND Flow = '{1}' AND User = '{2}' AND File = '{3}' AND Schedule = '{4}' AND (ScheduleDateTime = '{5}' OR ChangeDateTime = '{5}')",
                 protocol, flow, user, file, schedule, scheduleDateTime.ToString()));
             DataRow row = rows.Length > 0 ? rows[0] : changes.Tables[0].Rows.Add(protocol, flow, user, file, schedule, scheduleDateTime, null, null, false, interval);
             row["Status"] = "Change";

@@ -309,6 +309,7 @@ namespace Privano.Neo.Schedule.UI
 
                 this.grpErrorSettings.Enabled = Neo.UI.Utilitiy.EnabledErrorSettings(_Type, _Protocol);
                 this.grpReceiveServerType.Enabled = Neo.UI.Utilitiy.EnabledReceiveServerSettings(_Type, _Protocol);
+                this.SetControlErrorSettings(_Type);
 
                 // For the Share protocol or "None", tab index 1 (options) is hidden.
                 if (string.Compare(_Protocol, Common.Protocol.Share.ToString()) == 0 ||

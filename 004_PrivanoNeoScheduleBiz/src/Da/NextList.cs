@@ -28,10 +28,11 @@ namespace Privano.Neo.Schedule.Da
             table.Columns.Add("ScheduleDateTime", typeof(DateTime)).DateTimeMode = DataSetDateTime.Unspecified;
             table.Columns.Add("Status", typeof(string));
             table.Columns.Add("Interval", typeof(string));
-            table.Columns.Add("CancelDateTime", typeof(DateTime)).DateTimeMode = DataSetDateTime.Unspecified;
+            // 前回予定日時: 割り込んだ回が押しのけた予定の日時(実行の記録で変更対象リストの行を探す値)
+            table.Columns.Add("PrevDateTime", typeof(DateTime)).DateTimeMode = DataSetDateTime.Unspecified;
             table.Columns.Add("ExecutedDateTime", typeof(DateTime)).DateTimeMode = DataSetDateTime.Unspecified;
             table.Columns.Add("ExecutedResult", typeof(string));
-            table.Columns.Add("PrevDateTime", typeof(DateTime)).DateTimeMode = DataSetDateTime.Unspecified;
+            table.Columns.Add("PrevScheduleDateTime", typeof(DateTime)).DateTimeMode = DataSetDateTime.Unspecified;
             return dataSet;
         }
 
@@ -46,7 +47,6 @@ namespace Privano.Neo.Schedule.Da
                 {
                     dataSet.ReadXml(stream, XmlReadMode.IgnoreSchema);
                 }
-                dataSet.AcceptChanges();
             }
         }
 

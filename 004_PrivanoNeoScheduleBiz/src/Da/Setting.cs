@@ -59,8 +59,8 @@ namespace Privano.Neo.Schedule.Da
         public ErrorList Read(DataSet dataSet)
         {
             ErrorList errors = new ErrorList();
+            // 読んだ行は Added のまま(削除はその場で行を外す)
             dataSet.ReadXml(Location, XmlReadMode.IgnoreSchema);
-            dataSet.AcceptChanges();
             return errors;
         }
 
