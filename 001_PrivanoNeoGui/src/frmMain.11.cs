@@ -93,13 +93,14 @@ namespace Privano.Neo.Gui
         }
 
         /// <summary>
-        /// 起動元のアイコン: スケジュールから起動した実行はスケジュールのアイコン、画面・コマンドからはなし
+        /// 起動元のアイコン: スケジュールから起動した実行はスケジュールのアイコン、画面・コマンドからは空の絵
+        /// (この列は空の値を絵にしないため、空では誤りの印が出る)
         /// </summary>
         public Image CreateStarter(string starter)
         {
             if (string.IsNullOrEmpty(starter) || starter.StartsWith("gui") || starter == "command")
             {
-                return null;
+                return new Bitmap(16, 16);
             }
             using (Icon icon = new Icon(Properties.Resources.TB9, 16, 16))
             {

@@ -87,11 +87,11 @@ namespace Privano.Neo.UI
         }
 
         /// <summary>
-        /// 前回実行結果(Success・Failure)のアイコン。絵は空白の代わり
+        /// 前回実行結果(Success・Failure)のアイコン。絵は空白の代わり。結果が無くても空の絵(列は空の値を誤りの印で描く)
         /// </summary>
         public static Image CreateNextScheduleExecuteResult(string result)
         {
-            return result == "Success" || result == "Failure" ? new Bitmap(16, 16) : null;
+            return new Bitmap(16, 16);
         }
 
         /// <summary>
