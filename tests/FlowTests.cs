@@ -143,6 +143,12 @@ namespace Privano.Neo.Tests
             File.Delete(args);
             Ui.Dialog(() => Ui.Invoke(main, "paneReExecuteToolStripMenuItem_Click", main, EventArgs.Empty));
             Assert.Equal("-Starter\tguir\t-User\tZ1\t-File\tR1\t-SendOrReceive\tReReceive\t-DataFile\tdata.dat\t-CycleNo\t2", Ui.ArgsOf(args));
+
+            // A run that logged only its protocol gives no data file, and is run again without one.
+            typeof(frmMain).GetField("_RowExtend1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, "ZGN");
+            File.Delete(args);
+            Ui.Dialog(() => Ui.Invoke(main, "paneReExecuteToolStripMenuItem_Click", main, EventArgs.Empty));
+            Assert.Equal("-Starter\tguir\t-User\tZ1\t-File\tR1\t-SendOrReceive\tReReceive\t-DataFile\t\t-CycleNo\t2", Ui.ArgsOf(args));
         }
 
         [Fact]

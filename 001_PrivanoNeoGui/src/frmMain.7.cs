@@ -598,7 +598,7 @@ namespace Privano.Neo.Gui
                     protocol = args[0];
                 }
                 string messageID = string.Empty;
-                if (existExtend1)
+                if (existExtend1 && args.Length > 1)
                 {
                     // ANSaFOSのみ
                     if (protocol.Equals(Neo.Common.Protocol.ANSaFOS.ToString()))
@@ -690,10 +690,9 @@ namespace Privano.Neo.Gui
                             return;
                         }
 
-                        // args[2] exists here only because existExtend1 was true, which required
-                        // at least two non-empty fields for the message ID. With exactly two
-                        // fields this index would throw.
-                        string localDataFile = args[2];
+                        // A missing third field leaves the local data file empty, which is
+                        // reported by the check below.
+                        string localDataFile = args.Length > 2 ? args[2] : string.Empty;
                         if (string.IsNullOrEmpty(localDataFile))
                         {
                             this._NeoCommon.MessageID = "10000018";
@@ -752,9 +751,9 @@ namespace Privano.Neo.Gui
                             cycleNo += Common.TryParseInt(Common.ReplaceString(alExt2[i].ToString(), "-CycleNo "));
                         }
                     }
-                    // This index is read before the Extend1/Extend2 emptiness checks, so a Zengin
-                    // Extend1 with fewer than three fields throws here.
-                    zgnDataFile = args[2];
+                    // This index is read before the Extend1/Extend2 emptiness checks. A Zengin
+                    // Extend1 with fewer than three fields leaves the data file empty.
+                    zgnDataFile = args.Length > 2 ? args[2] : string.Empty;
 
                     if (string.IsNullOrEmpty(this._RowExtend1))
                     {
