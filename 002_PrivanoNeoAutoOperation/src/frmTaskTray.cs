@@ -457,6 +457,14 @@ namespace Privano.Neo.AutoOperation
             }
             catch (System.Exception e)
             {
+                // NeoSchedulerが停止したことを通知
+                isExecuteScheduler = false;
+                // NextSchedule.xml ファイルの変更監視を再起動する
+                if (isStartScheduler && nextScheduleWatcher != null)
+                {
+                    nextScheduleWatcher.EnableRaisingEvents = true;
+                }
+
                 // デバッグ用
                 Logging.DebugException(e);
 
@@ -519,6 +527,14 @@ namespace Privano.Neo.AutoOperation
             }
             catch (System.Exception e)
             {
+                // NeoMONが停止したことを通知
+                isExecuteFileMonitor = false;
+                // 時間監視の再起動
+                if (isStart)
+                {
+                    monitoringFileTimer.Change(fileMonitorInterval * milliSecond, 0);
+                }
+
                 // デバッグ用
                 Logging.DebugException(e);
 
@@ -559,6 +575,14 @@ namespace Privano.Neo.AutoOperation
             }
             catch (System.Exception e)
             {
+                // NeoMONが停止したことを通知
+                isExecuteFileMonitor = false;
+                // 時間監視の再起動
+                if (isStartFileMonitor && monitoringFileTimer != null)
+                {
+                    monitoringFileTimer.Change(fileMonitorInterval * milliSecond, 0);
+                }
+
                 // デバッグ用
                 Logging.DebugException(e);
 
@@ -840,6 +864,14 @@ namespace Privano.Neo.AutoOperation
             }
             catch (System.Exception ex)
             {
+                // NeoSchedulerが停止したことを通知
+                isExecuteScheduler = false;
+                // NextSchedule.xml ファイルの変更監視を再起動する
+                if (isStartScheduler && nextScheduleWatcher != null)
+                {
+                    nextScheduleWatcher.EnableRaisingEvents = true;
+                }
+
                 // デバッグ用
                 Logging.DebugException(ex);
 
