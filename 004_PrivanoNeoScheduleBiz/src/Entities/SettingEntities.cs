@@ -569,8 +569,8 @@ namespace Privano.Neo.Schedule.Biz.Entities
         }
 
         /// <summary>
-        /// Cached in the same way as the other lists. Prepare always writes it back, even when it
-        /// was never loaded.
+        /// Cached in the same way as the other lists. Prepare writes it back only once it has been
+        /// loaded.
         /// </summary>
         private DataTable _ExecutionTime = null;
         [BindingTarget("lstExecutionTime", BindingTypes.ListSource), IsBinding(true)]
@@ -810,10 +810,12 @@ namespace Privano.Neo.Schedule.Biz.Entities
                 row[(int)SchedulerSettingMaster2.Columns.SpecifiedDate] = ConvertString(_SpecifiedDate);
             }
             
-            // Not guarded like the other lists. An unloaded run-time list is saved as an empty
-            // string, because ConvertString returns "" for null.
-            row[(int)SchedulerSettingMaster2.Columns.ExecutionTime] = ConvertString(_ExecutionTime);
-            row[(int)SchedulerSettingMaster2.Columns.ExecutionTime] = ConvertString(_ExecutionTime);
+            // Guarded like the other lists, so an unloaded run-time list keeps its stored value.
+            if (_ExecutionTime != null)
+            {
+                row[(int)SchedulerSettingMaster2.Columns.ExecutionTime] = ConvertString(_ExecutionTime);
+                row[(int)SchedulerSettingMaster2.Columns.ExecutionTime] = ConvertString(_ExecutionTime);
+            }
         }
 
         /// <summary>
