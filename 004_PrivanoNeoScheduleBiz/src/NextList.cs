@@ -93,6 +93,7 @@ namespace Privano.Neo.Schedule.Biz
             //ログ用フローと予定名設定
             string strFlow = String.Empty;
             string strSchedule = String.Empty;
+            bool blnFailed = false;
 
             try
             {
@@ -312,6 +313,7 @@ namespace Privano.Neo.Schedule.Biz
             catch (Exception)
             {
                 //エラー処理
+                blnFailed = true;
                 ErrorID = "30101702";
 				strErrorMessage = getErrorMessages(ErrorID, new string[] { Statements.NotGetScheduleDateTime });
 				errItemListForDB.Add(new ErrorInfo(string.Empty, strErrorMessage, ErrorID, string.Empty, string.Empty, new string[] { "" }));
@@ -319,13 +321,12 @@ namespace Privano.Neo.Schedule.Biz
             }
 
             // 【5】データのソート
-            blnRet = SortScheduleDateTime(dtScheduleList);
+            blnRet = SortScheduleDateTime(dtScheduleList) && !blnFailed;
 
 			// 設定リスト消去
 			dsSetting.Dispose();
             
-            // The result reflects only the sort, so an exception above still returns whatever the
-            // sort returns.
+            // The result is false when building the list threw or when the sort fails.
             return blnRet;
             
         }
