@@ -395,8 +395,8 @@ namespace Privano.Neo.Schedule.Biz
 
                     //更新した変更対象リストを使って、次回起動予定リストを更新
                     DataSet ds = InitialNextList();
-                    IsOk = MakeNextList(ds);
-                    IsOk = SetNextList(ds);
+                    MakeNextList(ds);
+                    IsOk = SetNextList(ds) && IsOk;
                     #endregion
                 }
                 catch (Exception e)
