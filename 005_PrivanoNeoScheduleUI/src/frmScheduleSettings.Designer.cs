@@ -952,7 +952,7 @@ namespace Privano.Neo.Schedule.UI
             // 
             this.rdoReceiveTypeSpecified.AccessibleDescription = null;
             this.rdoReceiveTypeSpecified.AccessibleName = null;
-            this.rdoReceiveTypeSpecified.CheckedValue = "force";
+            this.rdoReceiveTypeSpecified.CheckedValue = "Specified";
             resources.ApplyResources(this.rdoReceiveTypeSpecified, "rdoReceiveTypeSpecified");
             this.rdoReceiveTypeSpecified.BackgroundImage = null;
             this.errorProvider.SetError(this.rdoReceiveTypeSpecified, resources.GetString("rdoReceiveTypeSpecified.Error"));
