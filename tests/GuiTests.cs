@@ -29,7 +29,7 @@ namespace Privano.Neo.Tests
         }
 
         private static readonly string Settings = Path.Combine(Root, "System.settings");
-        private static readonly string ShippedSettings = File.ReadAllText(Path.Combine(Root, "..", "..", "..", "003_PrivanoNeo", "src", "System.settings"));
+        private static readonly string ShippedSettings = File.ReadAllText(Path.Combine(Root, "..", "..", "..", "PrivanoNeo", "src", "System.settings"));
 
         /// <summary>
         /// Removes the settings, data and logs that a test made and puts back the shipped System.settings.
