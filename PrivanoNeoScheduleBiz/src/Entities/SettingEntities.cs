@@ -814,7 +814,6 @@ namespace Privano.Neo.Schedule.Biz.Entities
             if (_ExecutionTime != null)
             {
                 row[(int)SchedulerSettingMaster2.Columns.ExecutionTime] = ConvertString(_ExecutionTime);
-                row[(int)SchedulerSettingMaster2.Columns.ExecutionTime] = ConvertString(_ExecutionTime);
             }
         }
 
