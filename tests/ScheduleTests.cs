@@ -141,6 +141,10 @@ namespace Privano.Neo.Tests
             DataSet cancelled = nextList.InitialNextList();
             Assert.True(nextList.MakeNextList(cancelled, settings.Copy()));
             Assert.Equal("Cancel", cancelled.Tables[0].Rows[0]["Status"]);
+
+            // A stored list that cannot be read answers false.
+            File.WriteAllText(NextScheduleFile, "<NextScheduleList>");
+            Assert.False(nextList.GetNextList(nextList.InitialNextList()));
         }
     
         /// <summary>
@@ -297,6 +301,16 @@ namespace Privano.Neo.Tests
             }
             Assert.Single(File.ReadAllLines(ArgsFile));
             Assert.Equal(true, changes().Single()["IsExecute"]);
+
+            // A due run whose Change.xml cannot be read leaves the file as it is.
+            list.Tables[0].Rows[0]["ScheduleDateTime"] = DateTime.Now.AddMinutes(-1);
+            list.Tables[0].Rows[0]["PrevDateTime"] = at;
+            Assert.True(nextList.SetNextList(list));
+            string changeFile = Path.Combine(ScheduleFolder, "Change.xml");
+            File.WriteAllText(changeFile, "<ChangeList>");
+            watch.Execute();
+            Assert.Equal(2, File.ReadAllLines(ArgsFile).Length);
+            Assert.Equal("<ChangeList>", File.ReadAllText(changeFile));
         }
     
         [Fact]

@@ -367,18 +367,16 @@ namespace Privano.Neo.Schedule.Biz
             Privano.Neo.Schedule.Da.NextList objNextList = new Privano.Neo.Schedule.Da.NextList();
             try
             {
-				// A failed Read is only logged. The method still returns true whatever Read or
-				// SetDisplayInformation did.
+				// A failed Read or SetDisplayInformation answers false.
 				objNextList.Read(dsNextList);
             }
             catch (Exception exc)
             {
                 Logging.DebugException(exc);
+                return false;
             }
             //表示情報を書く
             blnRet = SetDisplayInformation(dsNextList);
-
-            blnRet = true;
 
             return blnRet;
             

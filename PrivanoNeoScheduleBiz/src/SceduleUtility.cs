@@ -438,10 +438,8 @@ namespace Privano.Neo.Schedule.Biz
                             break;
                         }
                     }
+                    SetChangeList(dsChangeList);
                 }
-                // The change list is saved even when reading it failed, which saves the newly
-                // initialised DataSet.
-                SetChangeList(dsChangeList);
             }
         }
 
